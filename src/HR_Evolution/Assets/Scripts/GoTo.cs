@@ -1,0 +1,30 @@
+using UnityEngine;
+using System;
+using Boo.Lang.Runtime;
+[Serializable]
+public class GoTo : MonoBehaviour {
+    public GameObject target;
+    public int speed;
+    public GoTo() {
+        this.speed = 5;
+    }
+    
+    public virtual void Start() {
+    }
+    
+    public virtual void Update() {
+        if (target) {
+            float a = Vector3.Distance(target.transform.position, this.transform.position);
+            if (a <= 5F) {
+                Debug.Log(RuntimeServices.op_Addition("Sono arrivato a ", target));
+                ((object) GameObject.Find("GUI").GetComponent("GUI_Game01") as GUI_Game01).vaieguarda_parte2();
+            }
+            else {
+                this.transform.position = Vector3.MoveTowards(this.transform.position, target.transform.position, (float) this.speed);
+            }
+        }
+    }
+    
+    public virtual void Main() {
+    }
+}
