@@ -7,7 +7,25 @@ using UnityScript.Lang;
 
 public partial class GUI_Game01 : MonoBehaviour {
     internal sealed partial class e : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+        internal string al;
+        internal GUI_Game01 am;
+        public e(string tipoDisastro, GUI_Game01 self_) {
+            this.al = tipoDisastro;
+            this.am = self_;
+        }
+        
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() {
+            return new f(this.al, this.am);
+        }
         internal sealed partial class f : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+            internal GameObject ak;
+            internal string al;
+            internal GUI_Game01 am;
+            public f(string tipoDisastro, GUI_Game01 self_) {
+                this.al = tipoDisastro;
+                this.am = self_;
+            }
+            
             public override bool MoveNext() {
                 switch (_state) {
                 case 1:
