@@ -291,7 +291,7 @@ public partial class GUI_Game01 : MonoBehaviour
 		{
 			warningbox = false;
 			giocofinito = true;
-			warning_case += "population";
+			warning_case += "populationend";
 		}
 		
 		// SE HAI SUPERATO LIVELLO PER GIOCARE CON PIU DIFFICOLTA
