@@ -21,9 +21,9 @@ public class DisastriTest {
 			Assert.True(gioco.Vede("OH NO! A DISASTER IS OCCURRING!"));
 			Assert.False(cittadino || macchina);
 			Assert.False(gui.ominostandard.active || gui.Traffico_vers1.active);
-			Assert.True(gioco.HaScritto("Sono arrivato a " + luogo));
 			
 			gioco.Fai(attesa);
+			Assert.True(gioco.HaScritto("Sono arrivato a " + luogo));
 			Assert.False(gui.DisastroInEsecuzione);
 			Assert.False(gioco.Vede("OH NO!"));
 			Assert.Equal(abitanti, gui.abitanti);

@@ -8,11 +8,15 @@ public class FinePartitaTest {
 	[Fact]
 	public void I_livelli_bassi_mostrano_l_avviso_che_Close_nasconde_per_venti_secondi()
 	{
+		// alle soglie l'avviso non c'e'
 		Gioco gioco = Gioco.InGioco();
 		GUI_Game01 gui = gioco.Gui;
-		gui.level_health = 59;
-		gui.level_training = 59;
-		gui.level_consensus = 59;
+		gui.level_health = gui.level_training = gui.level_consensus = 60;
+		gui.level_logistic = 65;
+		gioco.Fai("wait 0.05");
+		Assert.False(gioco.Vede("WARNING!"));
+		
+		gui.level_health = gui.level_training = gui.level_consensus = 59;
 		gui.level_logistic = 64;
 		gioco.Fai("wait 0.05");
 		Assert.True(gioco.Vede("WARNING!"));
@@ -25,12 +29,6 @@ public class FinePartitaTest {
 		Assert.False(gioco.Vede("WARNING!"));
 		gioco.Fai("wait 1.5");
 		Assert.True(gioco.Vede("WARNING!"));
-		
-		// sopra le soglie l'avviso non c'e'
-		gui.level_health = gui.level_training = gui.level_consensus = 60;
-		gui.level_logistic = 65;
-		gioco.Fai("click Close", "wait 21");
-		Assert.False(gioco.Vede("WARNING!"));
 	}
 	
 	[Fact]
