@@ -117,6 +117,18 @@ public class CostruzioniTest {
 	}
 	
 	[Fact]
+	public void Lo_stadio_parte_sotto_terra_e_sorge_a_terra_come_gli_altri_edifici()
+	{
+		Gioco gioco = Gioco.InGioco().Fai("click ICON_Intrattenimento", "click ICON_BUILD_Intrattenimento_Livello3");
+		GameObject stadio = gioco.Gui.Edificio1_DaCostruire;
+		Assert.Equal(-290, stadio.transform.position.y);
+		gioco.Fai("wait 5");
+		Assert.Equal(10, stadio.transform.position.y);
+		Assert.Equal(2500000, gioco.Gui.soldidisponibili);
+		Assert.Equal(210, gioco.Gui.level_consensus);
+	}
+	
+	[Fact]
 	public void Gli_edifici_di_un_tipo_finiscono_e_senza_soldi_non_si_ordina()
 	{
 		Gioco gioco = Gioco.InGioco().Fai("click ICON_UnitaProtezCivile");

@@ -427,8 +427,6 @@ public partial class GUI_Game01 : MonoBehaviour
                                 if (BIT3_index < 1)
                                 {
                                     BUILD_Intrattieni_Tipo3.active = true;
-                                    Edificio1_DaCostruire = (GameObject)Instantiate(BUILD_Intrattieni_Tipo3, BUILD_Intrattieni_Tipo3.transform.position, BUILD_Intrattieni_Tipo3.transform.rotation);
-                                    avviacostruzione = true;
                                     if (!(BUILD_Intrattieni_Tipo3.transform.position.y <= 0f))
                                     {
                                         float nuovaY = BUILD_Intrattieni_Tipo3.transform.position.y + -300f;
@@ -436,6 +434,8 @@ public partial class GUI_Game01 : MonoBehaviour
                                         posizione.y = nuovaY;
                                         BUILD_Intrattieni_Tipo3.transform.position = posizione;
                                     }
+                                    Edificio1_DaCostruire = (GameObject)Instantiate(BUILD_Intrattieni_Tipo3, BUILD_Intrattieni_Tipo3.transform.position, BUILD_Intrattieni_Tipo3.transform.rotation);
+                                    avviacostruzione = true;
                                     gapConsenso = incidenza3;
                                     vaieguarda(PosizioneEntertainment[2], TargetEntertainment[2]);
                                     BIT3_index++;
