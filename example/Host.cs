@@ -28,7 +28,7 @@ public class Host {
 	public IReadOnlyList<string> Schermo => Engine.Screen;
 	
 	// Ogni comando gira un fotogramma col suo input, poi quello che si vede sullo schermo.
-	public virtual void Esegui(string comando)
+	public void Esegui(string comando)
 	{
 		string[] parti = comando.Trim().Split(' ', 2);
 		string resto = parti.Length > 1 ? parti[1] : "";

@@ -126,7 +126,7 @@ namespace UnityEngine
         }
 
         // Calls a script's message by name; an exception is logged and the frame goes on, as in Unity.
-        internal static bool Call(Component component, string name, params object[] args)
+        internal static void Call(Component component, string name, params object[] args)
         {
             (Type, string, int) key = (component.GetType(), name, args.Length);
             if (!methods.TryGetValue(key, out MethodInfo method))
@@ -134,7 +134,7 @@ namespace UnityEngine
                     .GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                     .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == args.Length);
             if (method == null)
-                return false;
+                return;
             try
             {
                 method.Invoke(component, args);
@@ -143,7 +143,6 @@ namespace UnityEngine
             {
                 Error(e.InnerException, component.GetType().Name + "." + name);
             }
-            return true;
         }
 
         static void Error(Exception e, string where) =>
