@@ -82,6 +82,12 @@ public class AvvioTest {
 		Assert.True(gioco.Vede("Mayor: <b>Mario</b>\\nCity: <b>Roma</b>") && gioco.Vede("<b>01:59</b>"));
 		Assert.True(gioco.Vede(" 500,000") && gioco.Vede(" 25,000"));
 		Assert.Equal(4, gioco.host.Schermo.Count(r => r.Contains("progressBarFull")));
+		// ogni barra e' larga quanto il suo livello, fino a 100
+		gioco.Gui.level_training = 70;
+		gioco.Gui.level_logistic = 62;
+		gioco.Fai("wait 0.05");
+		Assert.True(gioco.Vede("Box 94,205,70,20 progressBarFull") && gioco.Vede("Box 94,245,62,20 progressBarFull_gialla"));
+		Assert.True(gioco.Vede("Box 94,285,100,20 progressBarFull") && gioco.Vede("Box 94,205,100,20 progressBarEmpty"));
 		Assert.True(gioco.Vede("Welcome, Mayor!") && gioco.Vede("Continue") && gioco.Vede("Skip Tutorial"));
 	}
 	

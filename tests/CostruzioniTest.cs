@@ -187,5 +187,12 @@ public class CostruzioniTest {
 		gioco.Fai("click ICON_case");
 		Assert.True(GameObject.Find("Stradainstallata_N1").transform.FindChild("CasaInstallPart1").active);
 		Assert.False(GameObject.Find("Stradainstallata_N3").transform.FindChild("CasaInstallPart1").active);
+		
+		// i lotti della strada nuova tengono i loro nomi: si scelgono col percorso
+		gioco.Fai("click ICON_BUILD_case_Livello1", "pick Stradainstallata_N2/Lotto_N1_1", "wait 5");
+		Assert.Equal(4750000, gioco.Gui.soldidisponibili);
+		Assert.Equal(25500, gioco.Gui.abitanti);
+		Assert.Same(GameObject.Find("CasaCotruita_N1"), GameObject.Find("Stradainstallata_N2/Lotto_N1_1").GetComponent<Pickup1_Case>().casaCostruita);
+		Assert.Null(GameObject.Find("Stradainstallata_N1/Lotto_N1_1").GetComponent<Pickup1_Case>().casaCostruita);
 	}
 }

@@ -1,7 +1,8 @@
 // Stand-in for Unity's immediate-mode GUI, Screen and Input (UnityEngine.dll), which no registry serves.
 // GUI records what each OnGUI call draws (kind, rect on screen, text or texture name); a Button is
 // pressed when the host's pending click names its caption, and the N-th TextField of a frame takes
-// the host's pending text for field N. Input holds the keys the host passes for one frame.
+// the host's pending text for field N; as in Unity, groups and windows clip what they hold. Input holds
+// the keys the host passes for one frame.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -13,7 +14,7 @@ namespace UnityEngine
         internal static string pendingClick;
         internal static (int field, string text)? pendingText;
         static List<string> drawn = new List<string>();
-        static readonly Stack<Vector2> origins = new Stack<Vector2>();
+        static readonly Stack<(Vector2 origin, Rect clip)> groups = new Stack<(Vector2, Rect)>();
         static int textFields;
 
         public static GUISkin skin { get; set; }
@@ -21,8 +22,8 @@ namespace UnityEngine
         internal static void Begin()
         {
             drawn = new List<string>();
-            origins.Clear();
-            origins.Push(new Vector2(0, 0));
+            groups.Clear();
+            groups.Push((new Vector2(0, 0), new Rect(0, 0, float.PositiveInfinity, float.PositiveInfinity)));
             textFields = 0;
         }
 
@@ -35,9 +36,24 @@ namespace UnityEngine
 
         static void Draw(string kind, Rect position, string text)
         {
-            Vector2 origin = origins.Peek();
-            drawn.Add(kind + " " + (origin.x + position.x) + "," + (origin.y + position.y) + ","
-                + position.width + "," + position.height + " " + text?.Replace("\n", "\\n"));
+            Rect shown = OnScreen(position);
+            drawn.Add(kind + " " + shown.x + "," + shown.y + ","
+                + shown.width + "," + shown.height + " " + text?.Replace("\n", "\\n"));
+        }
+
+        // The part of a rect of the current group that lies inside the groups holding it, on screen.
+        static Rect OnScreen(Rect position)
+        {
+            (Vector2 origin, Rect clip) = groups.Peek();
+            (float x, float width) = Inside(origin.x + position.x, position.width, clip.x, clip.width);
+            (float y, float height) = Inside(origin.y + position.y, position.height, clip.y, clip.height);
+            return new Rect(x, y, width, height);
+        }
+
+        static (float, float) Inside(float start, float size, float clipStart, float clipSize)
+        {
+            float from = System.Math.Max(start, clipStart);
+            return (from, System.Math.Max(0, System.Math.Min(size - (from - start), clipStart + clipSize - from)));
         }
 
         static bool Press(Rect position, string caption)
@@ -74,14 +90,14 @@ namespace UnityEngine
 
         public static void BeginGroup(Rect position, GUIStyle style)
         {
-            Vector2 origin = origins.Peek();
-            origins.Push(new Vector2(origin.x + position.x, origin.y + position.y));
+            Vector2 origin = groups.Peek().origin;
+            groups.Push((new Vector2(origin.x + position.x, origin.y + position.y), OnScreen(position)));
         }
 
         public static void EndGroup()
         {
-            if (origins.Count > 1)
-                origins.Pop();
+            if (groups.Count > 1)
+                groups.Pop();
         }
 
         public static Rect Window(int id, Rect clientRect, WindowFunction func, string text) =>

@@ -73,9 +73,13 @@ namespace UnityEngine
         public AudioSource audio => GetComponent<AudioSource>();
         public Renderer renderer => GetComponent<Renderer>();
 
-        // Like Unity, Find sees only active objects.
+        // Like Unity, Find sees only active objects, and reads a name with '/' as a path down the hierarchy.
         public static GameObject Find(string name) =>
-            Engine.objects.FirstOrDefault(o => o.name == name && !o.destroyed && o.activeInHierarchy);
+            Engine.objects.FirstOrDefault(o => o.OnPath(name) && !o.destroyed && o.activeInHierarchy);
+
+        bool OnPath(string path) =>
+            path == name || path.EndsWith("/" + name) && transform.parent != null
+                && transform.parent.gameObject.OnPath(path.Substring(0, path.Length - name.Length - 1));
 
         public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
         public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
