@@ -43,7 +43,7 @@ public partial class GUI_Game01 : MonoBehaviour
 	public int abitanti_Livello2 ;
 	public int abitanti_Livello3;
 	public float diffN_Abitanti;
-	public int impatto_disastro;
+	public float impatto_disastro;
 	public GameObject PosizioneDopoTutorial;
 	public GameObject TargetDopoTutorial;
 

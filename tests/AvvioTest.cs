@@ -27,6 +27,11 @@ public class AvvioTest {
 		gioco.Fai("wait 1");
 		Assert.Equal(z - 10, GameObject.Find("Main Camera2").transform.position.z, 2);
 		Assert.Null(GameObject.Find("Main Camera"));
+		
+		// nel quarto tratto dell'intro la telecamera e' inclinata di 20 gradi e girata a 270
+		gioco.Fai("wait 45");
+		Vector3 angoli = GameObject.Find("Main Camera2").transform.eulerAngles;
+		Assert.Equal(new[] { 20, 270, 0 }, new[] { angoli.x, angoli.y, angoli.z % 360 }.Select(a => (int)Math.Round(a)));
 	}
 	
 	[Fact]

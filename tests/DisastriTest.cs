@@ -32,6 +32,11 @@ public class DisastriTest {
 			Assert.True(gui.ominostandard.active && gui.Traffico_vers1.active);
 			Assert.Same(gui.CieloSereno_material, RenderSettings.skybox);
 		}
+		
+		// in EASY un disastro fa sette decimi del danno
+		GUI_Game01 facile = Gioco.NuovaPartita("EASY").Fai("click Skip Tutorial", "wait 1", "click ICON_Tornado", "wait 21").Gui;
+		Assert.Equal(19400, facile.abitanti);
+		Assert.Equal(new[] { 109, 116, 116, 109 }, new[] { facile.level_training, facile.level_logistic, facile.level_health, facile.level_consensus });
 	}
 	
 	[Fact]

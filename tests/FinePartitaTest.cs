@@ -82,6 +82,12 @@ public class FinePartitaTest {
 		// il lotto e' di nuovo libero
 		gioco.Fai("click ICON_case", "click ICON_BUILD_case_Livello1", "pick Lotto_N0_1");
 		Assert.NotNull(GameObject.Find("CasaCotruita_N0"));
+		
+		// Restart Level ferma il calendario dei disastri di prima: ripartendo ogni 25 secondi non ne arriva nessuno
+		gioco = Gioco.InGioco();
+		for ( int volta = 0; volta < 3; volta++ )
+			gioco.Fai("wait 25", "key escape", "click RESTART LEVEL");
+		Assert.False(gioco.HaScritto("ESEGUO DISASTRO"));
 	}
 	
 	[Fact]

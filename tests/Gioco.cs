@@ -23,9 +23,9 @@ public class Gioco {
 	
 	public bool HaScritto(string testo) => this.host.Registro.Any(riga => riga.Contains(testo));
 	
-	// dal benvenuto al tutorial, a difficolta' media
-	public static Gioco NuovaPartita() =>
-		new Gioco().Fai("click Start Game!", "click NEW GAME", "click MEDIUM", "type 1 Mario", "type 2 Roma", "click CONTINUE", "click START!");
+	// dal benvenuto al tutorial, a difficolta' media se non se ne sceglie un'altra
+	public static Gioco NuovaPartita(string difficolta = "MEDIUM") =>
+		new Gioco().Fai("click Start Game!", "click NEW GAME", "click " + difficolta, "type 1 Mario", "type 2 Roma", "click CONTINUE", "click START!");
 	
 	// la partita dopo Skip Tutorial, con la telecamera arrivata a PosizioneDopoTutorial
 	public static Gioco InGioco() => NuovaPartita().Fai("click Skip Tutorial", "wait 1");

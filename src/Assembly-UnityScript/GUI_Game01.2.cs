@@ -395,9 +395,9 @@ public partial class GUI_Game01 : MonoBehaviour
 				maincameragame_intro.transform.Rotate(new Vector3(90, -45, 0));
 
 
-				maincameragame_intro.transform.rotation = new Quaternion(20, maincameragame_intro.transform.rotation.y, maincameragame_intro.transform.rotation.z, maincameragame_intro.transform.rotation.w); // notare x quella che parte
-				maincameragame_intro.transform.rotation = new Quaternion(maincameragame_intro.transform.rotation.x, 270, maincameragame_intro.transform.rotation.z, maincameragame_intro.transform.rotation.w); // notare x quella che parte
-				maincameragame_intro.transform.rotation = new Quaternion(maincameragame_intro.transform.rotation.x, maincameragame_intro.transform.rotation.y, 0, maincameragame_intro.transform.rotation.w); // notare x quella che parte
+				maincameragame_intro.transform.eulerAngles = new Vector3(20, maincameragame_intro.transform.eulerAngles.y, maincameragame_intro.transform.eulerAngles.z); // notare x quella che parte
+				maincameragame_intro.transform.eulerAngles = new Vector3(maincameragame_intro.transform.eulerAngles.x, 270, maincameragame_intro.transform.eulerAngles.z); // notare x quella che parte
+				maincameragame_intro.transform.eulerAngles = new Vector3(maincameragame_intro.transform.eulerAngles.x, maincameragame_intro.transform.eulerAngles.y, 0); // notare x quella che parte
 
 
 				intro_fase4_pos = true;

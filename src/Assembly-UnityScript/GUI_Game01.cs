@@ -75,7 +75,7 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                     togliOggettidallaScena_TUTORIAL();
                     TotEdificiCostruiti = 4;
                     stogiocando = true;
-                    StartCoroutine_Auto(InizioPartita());
+                    StartCoroutine("InizioPartita");
                 }
                 else
                 {
@@ -364,7 +364,7 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                             togliOggettidallaScena_TUTORIAL();
                             TotEdificiCostruiti = 4;
                             stogiocando = true;
-                            StartCoroutine_Auto(InizioPartita());
+                            StartCoroutine("InizioPartita");
                         }
                     }
                 }
@@ -415,7 +415,7 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                         togliOggettidallaScena_TUTORIAL();
                         TotEdificiCostruiti = 4;
                         stogiocando = true;
-                        StartCoroutine_Auto(InizioPartita());
+                        StartCoroutine("InizioPartita");
                     }
                     UnityEngine.GUI.EndGroup();
                 }
@@ -598,7 +598,7 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                 UnityEngine.GUI.EndGroup();
                 UnityEngine.GUI.EndGroup();
             }
-            if (mostraNews_numero > 50000 && mostraNews_numero < 9)
+            if (mostraNews_numero > 0 && mostraNews_numero < 9)
             {
                 UnityEngine.GUI.BeginGroup(
                   new UnityEngine.Rect(
@@ -786,7 +786,7 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                             InizioFasiTutorial_step++;
                     }
                 }
-                if (InizioFasiTutorial_step == 5)
+                if (InizioFasiTutorial_step == 5 && InizioFasiTutorial == cx)
                 {
                     UnityEngine.GUI.Button(
                       new UnityEngine.Rect(

@@ -179,7 +179,7 @@ public partial class GUI_Game01 : MonoBehaviour
 	
 	public void warning_disastro_mess(){
 			GUI.BeginGroup (new Rect (Screen.width /2-200,Screen.height/2, infobox_width, infobox_height), guiStyleFore);
-			GUI.Box (new Rect(10, infobox_height/2-ICON_warning.height/2, ICON_warning.width, ICON_infobox.height), ICON_warning, gui_soloTesto);
+			GUI.Box (new Rect(10, infobox_height/2-ICON_warning.height/2, ICON_warning.width, ICON_warning.height), ICON_warning, gui_soloTesto);
 			testo_warning = "ATTENTION! There's a disaster in act!";
 			GUI.Box (new Rect(ICON_warning.width+20, 0,  infobox_width-ICON_warning.width-20, infobox_height), testo_warning, guiStyleFore);
 			if (GUI.Button (new Rect(infobox_width-80-5, infobox_height-40-5, 80, 40), "Close", guiStyleFore)) {
@@ -219,19 +219,19 @@ public partial class GUI_Game01 : MonoBehaviour
 			InizioPartita_bool = false;
 			print("PARTO STO GIOCANDO");
 			if (difficolta_partita == "easy") {
-				impatto_disastro = (int)diffPlus_;
+				impatto_disastro = diffPlus_;
 				diffN = 0.7f;
 				diffN_Abitanti = 0.8f;
 				rangDisastro1 = 45;
 				rangDisastro2 = 75;
 			}if (difficolta_partita == "medium") {
-				impatto_disastro = (int)diffPlus_normal;
+				impatto_disastro = diffPlus_normal;
 				diffN = 1.0f;
 				diffN_Abitanti = 1.0f;
 				rangDisastro1 = 30;
 				rangDisastro2 = 60;
 			}if (difficolta_partita == "hard") {
-				impatto_disastro = (int)diffPlus_hard;
+				impatto_disastro = diffPlus_hard;
 				diffN = 1.3f;
 				diffN_Abitanti = 1.2f;
 				rangDisastro1 = 25;
@@ -310,11 +310,11 @@ public partial class GUI_Game01 : MonoBehaviour
 			effetto_terremoto = false;
 			AttivaMouse_movimento(true);
 			DisastroInEsecuzione = false;
-			abitanti -= 3000*impatto_disastro;
-			level_training -= 20*impatto_disastro;
-			level_logistic -= 15*impatto_disastro;
-			level_health -= 10*impatto_disastro;
-			level_consensus -= 12*impatto_disastro;
+			abitanti -= (int)(3000*impatto_disastro);
+			level_training -= (int)(20*impatto_disastro);
+			level_logistic -= (int)(15*impatto_disastro);
+			level_health -= (int)(10*impatto_disastro);
+			level_consensus -= (int)(12*impatto_disastro);
 			CaseTerremotate1.active = false;
 			if (InizioFasiTutorial_step == 16 && InizioFasiTutorial){
 				InizioFasiTutorial_step =InizioFasiTutorial_step+1;
@@ -358,7 +358,8 @@ public partial class GUI_Game01 : MonoBehaviour
     	TotEdificiCostruiti = 4;
     	InizioPartita_bool = true;
     	stogiocando = true;
-    	StartCoroutine(InizioPartita());
+    	StopCoroutine("InizioPartita");
+    	StartCoroutine("InizioPartita");
     	warning_disastro =false;
 		warningbox=false;
 		infobox_nosoldi=false;

@@ -77,11 +77,11 @@ public partial class GUI_Game01 : MonoBehaviour
 					AttivaMouse_movimento(true);
 					Destroy(torn);
 					tornadoGO.active = false;
-					abitanti -= 8000 * impatto_disastro;
-					level_training -= 30 * impatto_disastro;
-					level_logistic -= 20 * impatto_disastro;
-					level_health -= 20 * impatto_disastro;
-					level_consensus -= 30 * impatto_disastro;
+					abitanti -= (int)(8000 * impatto_disastro);
+					level_training -= (int)(30 * impatto_disastro);
+					level_logistic -= (int)(20 * impatto_disastro);
+					level_health -= (int)(20 * impatto_disastro);
+					level_consensus -= (int)(30 * impatto_disastro);
 				}
 			}
 			else if (tipoDisastro == "terremoto")
@@ -127,11 +127,11 @@ public partial class GUI_Game01 : MonoBehaviour
 					AttivaMouse_movimento(true);
 					fuocoGO.active = false;
 					CaseBruciate1.active = false;
-					abitanti -= 1000 * impatto_disastro;
-					level_training -= 15 * impatto_disastro;
-					level_logistic -= 15 * impatto_disastro;
-					level_health -= 8 * impatto_disastro;
-					level_consensus -= 12 * impatto_disastro;
+					abitanti -= (int)(1000 * impatto_disastro);
+					level_training -= (int)(15 * impatto_disastro);
+					level_logistic -= (int)(15 * impatto_disastro);
+					level_health -= (int)(8 * impatto_disastro);
+					level_consensus -= (int)(12 * impatto_disastro);
 				}
 			}
 			else if (tipoDisastro == "pioggia")
@@ -157,11 +157,11 @@ public partial class GUI_Game01 : MonoBehaviour
 					pannello_indici = true;
 					opzioniDiCostruzione = true;
 					AttivaMouse_movimento(true);
-					abitanti -= 500 * impatto_disastro;
-					level_training -= 10 * impatto_disastro;
-					level_logistic -= 18 * impatto_disastro;
-					level_health -= 16 * impatto_disastro;
-					level_consensus -= 10 * impatto_disastro;
+					abitanti -= (int)(500 * impatto_disastro);
+					level_training -= (int)(10 * impatto_disastro);
+					level_logistic -= (int)(18 * impatto_disastro);
+					level_health -= (int)(16 * impatto_disastro);
+					level_consensus -= (int)(10 * impatto_disastro);
 				}
 			}
 			if (tipoDisastro != "terremoto")

@@ -153,15 +153,20 @@ namespace UnityEngine
             public MonoBehaviour owner;
             public IEnumerator steps;
             public double resume;
+            public string name;
         }
 
         // Runs to the first yield at once; WaitForSeconds resumes after that much game time, anything else next frame.
-        internal static void StartCoroutine(MonoBehaviour owner, IEnumerator steps)
+        internal static void StartCoroutine(MonoBehaviour owner, IEnumerator steps, string name = null)
         {
-            Routine routine = new Routine { owner = owner, steps = steps };
+            Routine routine = new Routine { owner = owner, steps = steps, name = name };
             routines.Add(routine);
             Step(routine);
         }
+
+        // Only what was started by its name stops by its name, as in Unity.
+        internal static void StopCoroutine(MonoBehaviour owner, string name) =>
+            routines.RemoveAll(r => r.owner == owner && r.name == name);
 
         static void Step(Routine routine)
         {

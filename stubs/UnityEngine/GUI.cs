@@ -160,8 +160,9 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode key) => held.Contains(Name(key)) && !before.Contains(Name(key));
         public static bool GetKeyUp(string name) => before.Contains(name) && !held.Contains(name);
 
-        // The keys "left" and "right" drive the Horizontal axis.
+        // The keys "left" and "right" drive the Horizontal axis, "up" and "down" the Vertical one.
         public static float GetAxis(string axisName) =>
-            axisName == "Horizontal" ? (GetKey("right") ? 1 : 0) - (GetKey("left") ? 1 : 0) : 0;
+            axisName == "Horizontal" ? (GetKey("right") ? 1 : 0) - (GetKey("left") ? 1 : 0) :
+            axisName == "Vertical" ? (GetKey("up") ? 1 : 0) - (GetKey("down") ? 1 : 0) : 0;
     }
 }

@@ -73,6 +73,14 @@ namespace UnityEngine
         internal static Quaternion Euler(Vector3 degrees) =>
             Axis(degrees.y, 0, 1, 0) * Axis(degrees.x, 1, 0, 0) * Axis(degrees.z, 0, 0, 1);
 
+        // The angles that Euler turns back into this rotation, each from 0 up to 360, as Unity gives them.
+        internal Vector3 eulerAngles => new Vector3(
+            Degrees(Math.Asin(Math.Clamp(2 * (w * x - y * z), -1, 1))),
+            Degrees(Math.Atan2(2 * (x * z + w * y), 1 - 2 * (x * x + y * y))),
+            Degrees(Math.Atan2(2 * (x * y + w * z), 1 - 2 * (x * x + z * z))));
+
+        static float Degrees(double radians) => (float)((radians * 180 / Math.PI % 360 + 360) % 360);
+
         internal static Quaternion LookRotation(Vector3 forward)
         {
             if (forward.magnitude == 0)

@@ -136,6 +136,12 @@ namespace UnityEngine
         public void StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
 
         public void StartCoroutine_Auto(IEnumerator routine) => Engine.StartCoroutine(this, routine);
+
+        // By name, as StopCoroutine can then stop it.
+        public void StartCoroutine(string methodName) =>
+            Engine.StartCoroutine(this, (IEnumerator)GetType().GetMethod(methodName).Invoke(this, null), methodName);
+
+        public void StopCoroutine(string methodName) => Engine.StopCoroutine(this, methodName);
     }
 
     // Positions add up along the parents; a rotation is the object's own.
@@ -147,6 +153,8 @@ namespace UnityEngine
         public Vector3 localPosition { get; set; }
         public Quaternion localRotation { get; set; } = Quaternion.identity;
         public Quaternion rotation { get => localRotation; set => localRotation = value; }
+        public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
+        public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
 
         public Vector3 position
         {

@@ -141,6 +141,10 @@ public partial class GUI_Game01 : MonoBehaviour
                                 CentriProdu_Costruiti_tipo1++;
                                 stocostruendo = false;
                             }
+                            else
+                            {
+                                stocostruendo = false;
+                            }
                         }
                         else
                         {
@@ -282,6 +286,10 @@ public partial class GUI_Game01 : MonoBehaviour
                                 CentriProdu_Costruiti_tipo2++;
                                 stocostruendo = false;
                             }
+                            else
+                            {
+                                stocostruendo = false;
+                            }
                         }
                         else
                         {
@@ -418,6 +426,10 @@ public partial class GUI_Game01 : MonoBehaviour
                                 BUILD_Produzione_Tipo3[CentriProdu_Costruiti_tipo3].active = true;
                                 stocostruendo = false;
                                 CentriProdu_Costruiti_tipo3++;
+                            }
+                            else
+                            {
+                                stocostruendo = false;
                             }
                         }
                         else

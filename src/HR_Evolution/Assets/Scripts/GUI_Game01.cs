@@ -36,11 +36,11 @@ public partial class GUI_Game01 : MonoBehaviour {
                     am.AttivaMouse_movimento(true);
                     UnityEngine.Object.Destroy(am.torn);
                     am.tornadoGO.active = false;
-                    am.abitanti = am.abitanti - 8000 * am.impatto_disastro;
-                    am.level_training = am.level_training - 30 * am.impatto_disastro;
-                    am.level_logistic = am.level_logistic - 20 * am.impatto_disastro;
-                    am.level_health = am.level_health - 20 * am.impatto_disastro;
-                    am.level_consensus = am.level_consensus - 30 * am.impatto_disastro;
+                    am.abitanti = am.abitanti - (int)(8000 * am.impatto_disastro);
+                    am.level_training = am.level_training - (int)(30 * am.impatto_disastro);
+                    am.level_logistic = am.level_logistic - (int)(20 * am.impatto_disastro);
+                    am.level_health = am.level_health - (int)(20 * am.impatto_disastro);
+                    am.level_consensus = am.level_consensus - (int)(30 * am.impatto_disastro);
                     break;
                 case 3:
                     am.CaseTerremotate1.active = true;
@@ -54,11 +54,11 @@ public partial class GUI_Game01 : MonoBehaviour {
                     am.AttivaMouse_movimento(true);
                     am.fuocoGO.active = false;
                     am.CaseBruciate1.active = false;
-                    am.abitanti = am.abitanti - 1000 * am.impatto_disastro;
-                    am.level_training = am.level_training - 15 * am.impatto_disastro;
-                    am.level_logistic = am.level_logistic - 15 * am.impatto_disastro;
-                    am.level_health = am.level_health - 8 * am.impatto_disastro;
-                    am.level_consensus = am.level_consensus - 12 * am.impatto_disastro;
+                    am.abitanti = am.abitanti - (int)(1000 * am.impatto_disastro);
+                    am.level_training = am.level_training - (int)(15 * am.impatto_disastro);
+                    am.level_logistic = am.level_logistic - (int)(15 * am.impatto_disastro);
+                    am.level_health = am.level_health - (int)(8 * am.impatto_disastro);
+                    am.level_consensus = am.level_consensus - (int)(12 * am.impatto_disastro);
                     break;
                 case 6:
                     am.Inondazione.active = true;
@@ -70,11 +70,11 @@ public partial class GUI_Game01 : MonoBehaviour {
                     am.pannello_indici = true;
                     am.opzioniDiCostruzione = true;
                     am.AttivaMouse_movimento(true);
-                    am.abitanti = am.abitanti - 500 * am.impatto_disastro;
-                    am.level_training = am.level_training - 10 * am.impatto_disastro;
-                    am.level_logistic = am.level_logistic - 18 * am.impatto_disastro;
-                    am.level_health = am.level_health - 16 * am.impatto_disastro;
-                    am.level_consensus = am.level_consensus - 10 * am.impatto_disastro;
+                    am.abitanti = am.abitanti - (int)(500 * am.impatto_disastro);
+                    am.level_training = am.level_training - (int)(10 * am.impatto_disastro);
+                    am.level_logistic = am.level_logistic - (int)(18 * am.impatto_disastro);
+                    am.level_health = am.level_health - (int)(16 * am.impatto_disastro);
+                    am.level_consensus = am.level_consensus - (int)(10 * am.impatto_disastro);
                     break;
                 default:
                     if (!am.PossoEseguireDisastro || am.boxOpzioni != string.Empty) {
@@ -182,7 +182,7 @@ public partial class GUI_Game01 : MonoBehaviour {
             public override bool MoveNext() {
                 Transform camera;
                 Vector3 position;
-                Quaternion rotation;
+                Vector3 rotation;
                 switch (_state) {
                 case 1:
                     return false;
@@ -223,15 +223,15 @@ public partial class GUI_Game01 : MonoBehaviour {
                     position.z = 322;
                     camera.position = position;
                     camera.Rotate(new UnityEngine.Vector3(90, -45, 0));
-                    rotation = camera.rotation;
+                    rotation = camera.eulerAngles;
                     rotation.x = 20F;
-                    camera.rotation = rotation;
-                    rotation = camera.rotation;
+                    camera.eulerAngles = rotation;
+                    rotation = camera.eulerAngles;
                     rotation.y = 270F;
-                    camera.rotation = rotation;
-                    rotation = camera.rotation;
+                    camera.eulerAngles = rotation;
+                    rotation = camera.eulerAngles;
                     rotation.z = 0;
-                    camera.rotation = rotation;
+                    camera.eulerAngles = rotation;
                     YieldDefault(1);
                     return false;
                 default:
@@ -245,15 +245,15 @@ public partial class GUI_Game01 : MonoBehaviour {
                     position = camera.position;
                     position.z = 268.400000F;
                     camera.position = position;
-                    rotation = camera.localRotation;
+                    rotation = camera.localEulerAngles;
                     rotation.x = 4.900000F;
-                    camera.localRotation = rotation;
-                    rotation = camera.localRotation;
+                    camera.localEulerAngles = rotation;
+                    rotation = camera.localEulerAngles;
                     rotation.y = 201.900000F;
-                    camera.localRotation = rotation;
-                    rotation = camera.localRotation;
+                    camera.localEulerAngles = rotation;
+                    rotation = camera.localEulerAngles;
                     rotation.z = 0.420000F;
-                    camera.localRotation = rotation;
+                    camera.localEulerAngles = rotation;
                     return Yield(2, new UnityEngine.WaitForSeconds(5));
                 }
             }
@@ -411,21 +411,21 @@ public partial class GUI_Game01 : MonoBehaviour {
                     this.owner.InizioPartita_bool = false;
                     UnityEngine.MonoBehaviour.print("PARTO STO GIOCANDO");
                     if (this.owner.difficolta_partita == "easy") {
-                        this.owner.impatto_disastro = (int)easyImpact;
+                        this.owner.impatto_disastro = easyImpact;
                         this.owner.diffN = 0.700000F;
                         this.owner.diffN_Abitanti = 0.800000F;
                         this.owner.rangDisastro1 = 45;
                         this.owner.rangDisastro2 = 75;
                     }
                     else if (this.owner.difficolta_partita == "medium") {
-                        this.owner.impatto_disastro = (int)mediumImpact;
+                        this.owner.impatto_disastro = mediumImpact;
                         this.owner.diffN = 1F;
                         this.owner.diffN_Abitanti = 1F;
                         this.owner.rangDisastro1 = 30;
                         this.owner.rangDisastro2 = 60;
                     }
                     else if (this.owner.difficolta_partita == "hard") {
-                        this.owner.impatto_disastro = (int)hardImpact;
+                        this.owner.impatto_disastro = hardImpact;
                         this.owner.diffN = 1.300000F;
                         this.owner.diffN_Abitanti = 1.200000F;
                         this.owner.rangDisastro1 = 25;
@@ -471,11 +471,11 @@ public partial class GUI_Game01 : MonoBehaviour {
                     this.owner.effetto_terremoto = false;
                     this.owner.AttivaMouse_movimento(true);
                     this.owner.DisastroInEsecuzione = false;
-                    this.owner.abitanti = this.owner.abitanti - 3000 * this.owner.impatto_disastro;
-                    this.owner.level_training = this.owner.level_training - 20 * this.owner.impatto_disastro;
-                    this.owner.level_logistic = this.owner.level_logistic - 15 * this.owner.impatto_disastro;
-                    this.owner.level_health = this.owner.level_health - 10 * this.owner.impatto_disastro;
-                    this.owner.level_consensus = this.owner.level_consensus - 12 * this.owner.impatto_disastro;
+                    this.owner.abitanti = this.owner.abitanti - (int)(3000 * this.owner.impatto_disastro);
+                    this.owner.level_training = this.owner.level_training - (int)(20 * this.owner.impatto_disastro);
+                    this.owner.level_logistic = this.owner.level_logistic - (int)(15 * this.owner.impatto_disastro);
+                    this.owner.level_health = this.owner.level_health - (int)(10 * this.owner.impatto_disastro);
+                    this.owner.level_consensus = this.owner.level_consensus - (int)(12 * this.owner.impatto_disastro);
                     this.owner.CaseTerremotate1.active = false;
                     if (this.owner.InizioFasiTutorial_step == 16 && this.owner.InizioFasiTutorial) {
                         this.owner.InizioFasiTutorial_step = this.owner.InizioFasiTutorial_step + 1;

@@ -15,7 +15,7 @@ public class MysoldierScriptB : MonoBehaviour {
 		
 		float retractValue;
 		retractValue = default(float);
-		retractValue = 0;
+		retractValue = Input.GetAxis ("Vertical") * this.speed;
 		if (Input.GetKey ("left shift")) {
 			retractValue *= 1.5F;
 		}
