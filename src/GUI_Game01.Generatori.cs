@@ -6,24 +6,24 @@ using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 public partial class GUI_Game01 : MonoBehaviour {
-    internal sealed partial class e : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
-        internal string al;
-        internal GUI_Game01 am;
-        public e(string tipoDisastro, GUI_Game01 self_) {
-            this.al = tipoDisastro;
-            this.am = self_;
+    internal sealed class EseguiDisastro_Generatore : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+        internal string tipoDisastro;
+        internal GUI_Game01 owner;
+        public EseguiDisastro_Generatore(string tipoDisastro, GUI_Game01 self_) {
+            this.tipoDisastro = tipoDisastro;
+            this.owner = self_;
         }
         
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() {
-            return new f(this.al, this.am);
+            return new Enumeratore(this.tipoDisastro, this.owner);
         }
-        internal sealed partial class f : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
-            internal GameObject ak;
-            internal string al;
-            internal GUI_Game01 am;
-            public f(string tipoDisastro, GUI_Game01 self_) {
-                this.al = tipoDisastro;
-                this.am = self_;
+        internal sealed class Enumeratore : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+            internal GameObject mysuono;
+            internal string tipoDisastro;
+            internal GUI_Game01 owner;
+            public Enumeratore(string tipoDisastro, GUI_Game01 self_) {
+                this.tipoDisastro = tipoDisastro;
+                this.owner = self_;
             }
             
             public override bool MoveNext() {
@@ -31,129 +31,129 @@ public partial class GUI_Game01 : MonoBehaviour {
                 case 1:
                     return false;
                 case 2:
-                    am.pannello_indici = true;
-                    am.opzioniDiCostruzione = true;
-                    am.AttivaMouse_movimento(true);
-                    UnityEngine.Object.Destroy(am.torn);
-                    am.tornadoGO.active = false;
-                    am.abitanti = am.abitanti - (int)(8000 * am.impatto_disastro);
-                    am.level_training = am.level_training - (int)(30 * am.impatto_disastro);
-                    am.level_logistic = am.level_logistic - (int)(20 * am.impatto_disastro);
-                    am.level_health = am.level_health - (int)(20 * am.impatto_disastro);
-                    am.level_consensus = am.level_consensus - (int)(30 * am.impatto_disastro);
+                    owner.pannello_indici = true;
+                    owner.opzioniDiCostruzione = true;
+                    owner.AttivaMouse_movimento(true);
+                    UnityEngine.Object.Destroy(owner.torn);
+                    owner.tornadoGO.active = false;
+                    owner.abitanti = owner.abitanti - (int)(8000 * owner.impatto_disastro);
+                    owner.level_training = owner.level_training - (int)(30 * owner.impatto_disastro);
+                    owner.level_logistic = owner.level_logistic - (int)(20 * owner.impatto_disastro);
+                    owner.level_health = owner.level_health - (int)(20 * owner.impatto_disastro);
+                    owner.level_consensus = owner.level_consensus - (int)(30 * owner.impatto_disastro);
                     break;
                 case 3:
-                    am.CaseTerremotate1.active = true;
+                    owner.CaseTerremotate1.active = true;
                     break;
                 case 4:
-                    am.CaseBruciate1.active = true;
+                    owner.CaseBruciate1.active = true;
                     return Yield(5, new UnityEngine.WaitForSeconds(6));
                 case 5:
-                    am.pannello_indici = true;
-                    am.opzioniDiCostruzione = true;
-                    am.AttivaMouse_movimento(true);
-                    am.fuocoGO.active = false;
-                    am.CaseBruciate1.active = false;
-                    am.abitanti = am.abitanti - (int)(1000 * am.impatto_disastro);
-                    am.level_training = am.level_training - (int)(15 * am.impatto_disastro);
-                    am.level_logistic = am.level_logistic - (int)(15 * am.impatto_disastro);
-                    am.level_health = am.level_health - (int)(8 * am.impatto_disastro);
-                    am.level_consensus = am.level_consensus - (int)(12 * am.impatto_disastro);
+                    owner.pannello_indici = true;
+                    owner.opzioniDiCostruzione = true;
+                    owner.AttivaMouse_movimento(true);
+                    owner.fuocoGO.active = false;
+                    owner.CaseBruciate1.active = false;
+                    owner.abitanti = owner.abitanti - (int)(1000 * owner.impatto_disastro);
+                    owner.level_training = owner.level_training - (int)(15 * owner.impatto_disastro);
+                    owner.level_logistic = owner.level_logistic - (int)(15 * owner.impatto_disastro);
+                    owner.level_health = owner.level_health - (int)(8 * owner.impatto_disastro);
+                    owner.level_consensus = owner.level_consensus - (int)(12 * owner.impatto_disastro);
                     break;
                 case 6:
-                    am.Inondazione.active = true;
+                    owner.Inondazione.active = true;
                     return Yield(7, new UnityEngine.WaitForSeconds(6));
                 case 7:
-                    am.Storm_GO.active = false;
-                    RenderSettings.skybox = am.CieloSereno_material;
-                    am.Inondazione.active = false;
-                    am.pannello_indici = true;
-                    am.opzioniDiCostruzione = true;
-                    am.AttivaMouse_movimento(true);
-                    am.abitanti = am.abitanti - (int)(500 * am.impatto_disastro);
-                    am.level_training = am.level_training - (int)(10 * am.impatto_disastro);
-                    am.level_logistic = am.level_logistic - (int)(18 * am.impatto_disastro);
-                    am.level_health = am.level_health - (int)(16 * am.impatto_disastro);
-                    am.level_consensus = am.level_consensus - (int)(10 * am.impatto_disastro);
+                    owner.Storm_GO.active = false;
+                    RenderSettings.skybox = owner.CieloSereno_material;
+                    owner.Inondazione.active = false;
+                    owner.pannello_indici = true;
+                    owner.opzioniDiCostruzione = true;
+                    owner.AttivaMouse_movimento(true);
+                    owner.abitanti = owner.abitanti - (int)(500 * owner.impatto_disastro);
+                    owner.level_training = owner.level_training - (int)(10 * owner.impatto_disastro);
+                    owner.level_logistic = owner.level_logistic - (int)(18 * owner.impatto_disastro);
+                    owner.level_health = owner.level_health - (int)(16 * owner.impatto_disastro);
+                    owner.level_consensus = owner.level_consensus - (int)(10 * owner.impatto_disastro);
                     break;
                 default:
-                    if (!am.PossoEseguireDisastro || am.boxOpzioni != string.Empty) {
-                        UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Non posso eseguire il disastro. Valore di Possoseguireidisasrtro: ", am.PossoEseguireDisastro), " - valore di boxopzioni: "), am.boxOpzioni));
+                    if (!owner.PossoEseguireDisastro || owner.boxOpzioni != string.Empty) {
+                        UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Non posso eseguire il disastro. Valore di Possoseguireidisasrtro: ", owner.PossoEseguireDisastro), " - valore di boxopzioni: "), owner.boxOpzioni));
                         YieldDefault(1);
                         return false;
                     }
-                    am.DisastroInEsecuzione = true;
+                    owner.DisastroInEsecuzione = true;
                     GameObject.Find("Sounds_Traffico").audio.Stop();
                     GameObject.Find("Sounds_Panico").audio.Play();
-                    am.AttivaGenteMacchine(false);
-                    if (al == "tornado") {
-                        if (am.tornadoGO.active) {
-                            am.tornadoGO.active = false;
+                    owner.AttivaGenteMacchine(false);
+                    if (tipoDisastro == "tornado") {
+                        if (owner.tornadoGO.active) {
+                            owner.tornadoGO.active = false;
                         }
                         else {
-                            am.tornadoGO.active = true;
-                            am.torn = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(am.prefab);
-                            am.torn.transform.position = am.tornadoGO.transform.position;
-                            am.torn.transform.parent = am.tornadoGO.transform;
-                            am.tornadoGO.audio.Play();
-                            am.vaieguarda(am.PosizioneTornado, am.TargetTornado);
-                            am.AttivaMouse_movimento(false);
-                            am.opzioniDiCostruzione = false;
-                            am.pannello_indici = false;
+                            owner.tornadoGO.active = true;
+                            owner.torn = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(owner.prefab);
+                            owner.torn.transform.position = owner.tornadoGO.transform.position;
+                            owner.torn.transform.parent = owner.tornadoGO.transform;
+                            owner.tornadoGO.audio.Play();
+                            owner.vaieguarda(owner.PosizioneTornado, owner.TargetTornado);
+                            owner.AttivaMouse_movimento(false);
+                            owner.opzioniDiCostruzione = false;
+                            owner.pannello_indici = false;
                             return Yield(2, new UnityEngine.WaitForSeconds(20));
                         }
                     }
-                    else if (al == "terremoto") {
-                        ak = null;
-                        ak = GameObject.Find("Sounds_Terremoto");
-                        if (am.terremotoplay) {
-                            UnityRuntimeServices.Invoke(ak.GetComponent("AudioSource"), "Play", new object[0], typeof(UnityEngine.MonoBehaviour));
-                            am.terremotoplay = false;
-                            am.cambiaterremoto_BOOLEAN = true;
+                    else if (tipoDisastro == "terremoto") {
+                        mysuono = null;
+                        mysuono = GameObject.Find("Sounds_Terremoto");
+                        if (owner.terremotoplay) {
+                            UnityRuntimeServices.Invoke(mysuono.GetComponent("AudioSource"), "Play", new object[0], typeof(UnityEngine.MonoBehaviour));
+                            owner.terremotoplay = false;
+                            owner.cambiaterremoto_BOOLEAN = true;
                         }
-                        am.effetto_terremoto = true;
-                        am.shakeAmount = 1.900000F;
-                        am.decreaseFactor = 0.200000F;
-                        am.shake = 4;
-                        am.ShakeY = 7F;
-                        am.ShakeYSpeed = 1.800000F;
-                        am.vaieguarda(am.PosizioneTerremoto, GameObject.Find("LowPolyBuildingTerremoto"));
+                        owner.effetto_terremoto = true;
+                        owner.shakeAmount = 1.900000F;
+                        owner.decreaseFactor = 0.200000F;
+                        owner.shake = 4;
+                        owner.ShakeY = 7F;
+                        owner.ShakeYSpeed = 1.800000F;
+                        owner.vaieguarda(owner.PosizioneTerremoto, GameObject.Find("LowPolyBuildingTerremoto"));
                         return Yield(3, new UnityEngine.WaitForSeconds(2));
                     }
-                    else if (al == "fuoco") {
-                        if (am.fuocoGO.active) {
-                            am.fuocoGO.active = false;
-                            am.CaseBruciate1.active = false;
+                    else if (tipoDisastro == "fuoco") {
+                        if (owner.fuocoGO.active) {
+                            owner.fuocoGO.active = false;
+                            owner.CaseBruciate1.active = false;
                         }
                         else {
-                            am.AttivaMouse_movimento(false);
-                            am.opzioniDiCostruzione = false;
-                            am.pannello_indici = false;
-                            am.fuocoGO.active = true;
-                            am.fuocoGO.audio.Play();
-                            am.vaieguarda(am.PosizioneFuoco, GameObject.Find("LowPolyBuildingFuoco"));
+                            owner.AttivaMouse_movimento(false);
+                            owner.opzioniDiCostruzione = false;
+                            owner.pannello_indici = false;
+                            owner.fuocoGO.active = true;
+                            owner.fuocoGO.audio.Play();
+                            owner.vaieguarda(owner.PosizioneFuoco, GameObject.Find("LowPolyBuildingFuoco"));
                             return Yield(4, new UnityEngine.WaitForSeconds(3));
                         }
                     }
-                    else if (al == "pioggia") {
-                        if (am.Storm_GO.active) {
-                            am.Storm_GO.active = false;
-                            RenderSettings.skybox = am.CieloSereno_material;
-                            am.Inondazione.active = false;
+                    else if (tipoDisastro == "pioggia") {
+                        if (owner.Storm_GO.active) {
+                            owner.Storm_GO.active = false;
+                            RenderSettings.skybox = owner.CieloSereno_material;
+                            owner.Inondazione.active = false;
                         }
                         else {
-                            am.Storm_GO.active = true;
-                            am.Storm_GO.audio.Play();
-                            RenderSettings.skybox = am.EffettoStorm_material;
-                            am.vaieguarda(am.PosizioneAcqua, GameObject.Find("Acqua1"));
+                            owner.Storm_GO.active = true;
+                            owner.Storm_GO.audio.Play();
+                            RenderSettings.skybox = owner.EffettoStorm_material;
+                            owner.vaieguarda(owner.PosizioneAcqua, GameObject.Find("Acqua1"));
                             return Yield(6, new UnityEngine.WaitForSeconds(3));
                         }
                     }
                     break;
                 }
-                if (al != "terremoto") {
-                    am.AttivaGenteMacchine(true);
-                    am.DisastroInEsecuzione = false;
+                if (tipoDisastro != "terremoto") {
+                    owner.AttivaGenteMacchine(true);
+                    owner.DisastroInEsecuzione = false;
                     GameObject.Find("Sounds_Panico").audio.Stop();
                     GameObject.Find("Sounds_Traffico").audio.Play();
                 }
@@ -163,19 +163,19 @@ public partial class GUI_Game01 : MonoBehaviour {
         }
     }
     [Serializable]
-    internal sealed class m : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+    internal sealed class TelecameraIntro_Generatore : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
         internal GUI_Game01 owner;
-        public m(GUI_Game01 self_) {
+        public TelecameraIntro_Generatore(GUI_Game01 self_) {
             this.owner = self_;
         }
         
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() {
-            return new n(this.owner);
+            return new Enumeratore(this.owner);
         }
         [Serializable]
-        internal sealed class n : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+        internal sealed class Enumeratore : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
             internal GUI_Game01 owner;
-            public n(GUI_Game01 self_) {
+            public Enumeratore(GUI_Game01 self_) {
                 this.owner = self_;
             }
             
@@ -260,20 +260,20 @@ public partial class GUI_Game01 : MonoBehaviour {
         }
     }
     [Serializable]
-    internal sealed class o : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+    internal sealed class CreaTantaGente_Generatore : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
         internal GUI_Game01 owner;
-        public o(GUI_Game01 self_) {
+        public CreaTantaGente_Generatore(GUI_Game01 self_) {
             this.owner = self_;
         }
         
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() {
-            return new p(this.owner);
+            return new Enumeratore(this.owner);
         }
         [Serializable]
-        internal sealed class p : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+        internal sealed class Enumeratore : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
             internal int index;
             internal GUI_Game01 owner;
-            public p(GUI_Game01 self_) {
+            public Enumeratore(GUI_Game01 self_) {
                 this.owner = self_;
             }
             
@@ -302,20 +302,20 @@ public partial class GUI_Game01 : MonoBehaviour {
         }
     }
     [Serializable]
-    internal sealed class q : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+    internal sealed class CreoTantoTraffico_Generatore : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
         internal GUI_Game01 owner;
-        public q(GUI_Game01 self_) {
+        public CreoTantoTraffico_Generatore(GUI_Game01 self_) {
             this.owner = self_;
         }
         
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() {
-            return new t(this.owner);
+            return new Enumeratore(this.owner);
         }
         [Serializable]
-        internal sealed class t : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+        internal sealed class Enumeratore : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
             internal int index;
             internal GUI_Game01 owner;
-            public t(GUI_Game01 self_) {
+            public Enumeratore(GUI_Game01 self_) {
                 this.owner = self_;
             }
             
@@ -345,19 +345,19 @@ public partial class GUI_Game01 : MonoBehaviour {
         }
     }
     [Serializable]
-    internal sealed class u : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+    internal sealed class InizioPartita_Generatore : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
         internal GUI_Game01 owner;
-        public u(GUI_Game01 self_) {
+        public InizioPartita_Generatore(GUI_Game01 self_) {
             this.owner = self_;
         }
         
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() {
-            return new v(this.owner);
+            return new Enumeratore(this.owner);
         }
         [Serializable]
-        internal sealed class v : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+        internal sealed class Enumeratore : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
             internal GUI_Game01 owner;
-            public v(GUI_Game01 self_) {
+            public Enumeratore(GUI_Game01 self_) {
                 this.owner = self_;
             }
             
@@ -446,19 +446,19 @@ public partial class GUI_Game01 : MonoBehaviour {
         }
     }
     [Serializable]
-    internal sealed class w : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+    internal sealed class FineTerremoto_Generatore : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
         internal GUI_Game01 owner;
-        public w(GUI_Game01 self_) {
+        public FineTerremoto_Generatore(GUI_Game01 self_) {
             this.owner = self_;
         }
         
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() {
-            return new aa(this.owner);
+            return new Enumeratore(this.owner);
         }
         [Serializable]
-        internal sealed class aa : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+        internal sealed class Enumeratore : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
             internal GUI_Game01 owner;
-            public aa(GUI_Game01 self_) {
+            public Enumeratore(GUI_Game01 self_) {
                 this.owner = self_;
             }
             
