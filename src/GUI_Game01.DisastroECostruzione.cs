@@ -24,20 +24,20 @@ public partial class GUI_Game01 : MonoBehaviour
 
 	public virtual void AttivaMouse_movimento(bool vedi)
 	{
-		GameObject gameObject = GameObject.Find("Main Camera");
+		GameObject telecamera = GameObject.Find("Main Camera");
 		movimento_mouse_attivo = vedi;
 		if (vedi)
 		{
-			RuntimeServices.SetProperty(gameObject.GetComponent("FPSInputController"), "enabled", true);
-			RuntimeServices.SetProperty(gameObject.GetComponent("MouseLook"), "enabled", true);
-			RuntimeServices.SetProperty(gameObject.GetComponent("CharacterMotor"), "enabled", true);
-			RuntimeServices.SetProperty(gameObject.GetComponent("MouseLook"), "ruotovisuale", false);
+			RuntimeServices.SetProperty(telecamera.GetComponent("FPSInputController"), "enabled", true);
+			RuntimeServices.SetProperty(telecamera.GetComponent("MouseLook"), "enabled", true);
+			RuntimeServices.SetProperty(telecamera.GetComponent("CharacterMotor"), "enabled", true);
+			RuntimeServices.SetProperty(telecamera.GetComponent("MouseLook"), "ruotovisuale", false);
 		}
 		else
 		{
-			RuntimeServices.SetProperty(gameObject.GetComponent("FPSInputController"), "enabled", false);
-			RuntimeServices.SetProperty(gameObject.GetComponent("MouseLook"), "enabled", false);
-			RuntimeServices.SetProperty(gameObject.GetComponent("CharacterMotor"), "enabled", false);
+			RuntimeServices.SetProperty(telecamera.GetComponent("FPSInputController"), "enabled", false);
+			RuntimeServices.SetProperty(telecamera.GetComponent("MouseLook"), "enabled", false);
+			RuntimeServices.SetProperty(telecamera.GetComponent("CharacterMotor"), "enabled", false);
 		}
 	}
 
@@ -86,8 +86,7 @@ public partial class GUI_Game01 : MonoBehaviour
 			}
 			else if (tipoDisastro == "terremoto")
 			{
-				GameObject mysuono = null;
-				mysuono = GameObject.Find("Sounds_Terremoto");
+				GameObject mysuono = GameObject.Find("Sounds_Terremoto");
 				if (terremotoplay)
 				{
 					UnityRuntimeServices.Invoke(mysuono.GetComponent("AudioSource"), "Play", new object[0], typeof(MonoBehaviour));
@@ -180,29 +179,29 @@ public partial class GUI_Game01 : MonoBehaviour
 
 	public virtual void DisegnaCostruzione(object tipoCostruzioneInAtto)
 	{
-		string text = string.Empty;
+		string titolo = string.Empty;
 		Rect screenRect = new Rect(Screen.width / 2 - lunghez_BarraWindows / 2, Screen.height - 170, lunghez_BarraWindows, altezza_BarraWindows);
 		if (RuntimeServices.EqualityOperator(tipoCostruzioneInAtto, "soccorso"))
 		{
-			text = "Select\nRelief Center";
+			titolo = "Select\nRelief Center";
 		}
 		else if (RuntimeServices.EqualityOperator(tipoCostruzioneInAtto, "formazione"))
 		{
-			text = "Select\nTraining Center";
+			titolo = "Select\nTraining Center";
 		}
 		else if (RuntimeServices.EqualityOperator(tipoCostruzioneInAtto, "protezionecivile"))
 		{
-			text = "Select\nCP Unit";
+			titolo = "Select\nCP Unit";
 		}
 		else if (RuntimeServices.EqualityOperator(tipoCostruzioneInAtto, "industrie"))
 		{
-			text = "Select\nProduction\nCenter";
+			titolo = "Select\nProduction\nCenter";
 		}
 		else if (RuntimeServices.EqualityOperator(tipoCostruzioneInAtto, "intrattenimento"))
 		{
-			text = "Select\nEntertainment";
+			titolo = "Select\nEntertainment";
 		}
-		screenRect = GUI.Window(1, screenRect, new GUI.WindowFunction(Window_COSTRUISCI), text, gui_building);
+		screenRect = GUI.Window(1, screenRect, new GUI.WindowFunction(Window_COSTRUISCI), titolo, gui_building);
 	}
 
 	public virtual void Window_COSTRUISCI(int windowID)
@@ -229,72 +228,72 @@ public partial class GUI_Game01 : MonoBehaviour
 				}
 			}
 		}
-		Texture2D val = null;
-		Texture2D val2 = null;
-		Texture2D val3 = null;
-		int num = default(int);
-		int num2 = default(int);
-		int num3 = default(int);
+		Texture2D icona1 = null;
+		Texture2D icona2 = null;
+		Texture2D icona3 = null;
+		int incidenza1 = 0;
+		int incidenza2 = 0;
+		int incidenza3 = 0;
 		if (boxOpzioni == "soccorso")
 		{
 			desc_livello1 = "Ambulance";
 			desc_livello2 = "Small relief center";
 			desc_livello3 = "Hospital";
-			val = ICON_BUILD_soccorso_Livello1;
-			val2 = ICON_BUILD_soccorso_Livello2;
-			val3 = ICON_BUILD_soccorso_Livello3;
+			icona1 = ICON_BUILD_soccorso_Livello1;
+			icona2 = ICON_BUILD_soccorso_Livello2;
+			icona3 = ICON_BUILD_soccorso_Livello3;
 			prezzoLivello1 = (int)(150000f * diffN);
 			prezzoLivello2 = (int)(350000f * diffN);
 			prezzoLivello3 = (int)(900000f * diffN);
-			num = (int)(10f / diffN);
-			num2 = (int)(30f / diffN);
-			num3 = (int)(80f / diffN);
+			incidenza1 = (int)(10f / diffN);
+			incidenza2 = (int)(30f / diffN);
+			incidenza3 = (int)(80f / diffN);
 		}
 		else if (boxOpzioni == "formazione")
 		{
 			desc_livello1 = "Small learning center";
 			desc_livello2 = "Learning center";
 			desc_livello3 = "Big learning center";
-			val = ICON_BUILD_CentriFormazione_Livello1;
-			val2 = ICON_BUILD_CentriFormazione_Livello2;
-			val3 = ICON_BUILD_CentriFormazione_Livello3;
+			icona1 = ICON_BUILD_CentriFormazione_Livello1;
+			icona2 = ICON_BUILD_CentriFormazione_Livello2;
+			icona3 = ICON_BUILD_CentriFormazione_Livello3;
 			prezzoLivello1 = (int)(350000f * diffN);
 			prezzoLivello2 = (int)(800000f * diffN);
 			prezzoLivello3 = (int)(1500000f * diffN);
-			num = (int)(20f / diffN);
-			num2 = (int)(50f / diffN);
-			num3 = (int)(80f / diffN);
+			incidenza1 = (int)(20f / diffN);
+			incidenza2 = (int)(50f / diffN);
+			incidenza3 = (int)(80f / diffN);
 		}
 		else if (boxOpzioni == "protezionecivile")
 		{
 			desc_livello1 = "2 civil protection\nunits";
 			desc_livello2 = "5 civil protection\nunits";
 			desc_livello3 = "10 civil protection\nunits";
-			val = ICON_BUILD_unitaProtCiv_Livello1;
-			val2 = ICON_BUILD_unitaProtCiv_Livello2;
-			val3 = ICON_BUILD_unitaProtCiv_Livello3;
+			icona1 = ICON_BUILD_unitaProtCiv_Livello1;
+			icona2 = ICON_BUILD_unitaProtCiv_Livello2;
+			icona3 = ICON_BUILD_unitaProtCiv_Livello3;
 			prezzoLivello1 = (int)(100000f * diffN);
 			prezzoLivello2 = (int)(250000f * diffN);
 			prezzoLivello3 = (int)(550000f * diffN);
-			num = (int)(15f / diffN);
-			num2 = (int)(30f / diffN);
-			num3 = (int)(50f / diffN);
+			incidenza1 = (int)(15f / diffN);
+			incidenza2 = (int)(30f / diffN);
+			incidenza3 = (int)(50f / diffN);
 		}
 		else if (boxOpzioni == "intrattenimento")
 		{
 			desc_livello1 = "Park";
 			desc_livello2 = "Circus";
 			desc_livello3 = "Stadium";
-			val = ICON_BUILD_Intrattenimento_Livello1;
-			val2 = ICON_BUILD_Intrattenimento_Livello2;
-			val3 = ICON_BUILD_Intrattenimento_Livello3;
+			icona1 = ICON_BUILD_Intrattenimento_Livello1;
+			icona2 = ICON_BUILD_Intrattenimento_Livello2;
+			icona3 = ICON_BUILD_Intrattenimento_Livello3;
 			prezzoLivello1 = (int)(500000f * diffN);
 			prezzoLivello2 = (int)(1000000f * diffN);
 			prezzoLivello3 = (int)(2500000f * diffN);
-			num = (int)(20f / diffN);
-			num2 = (int)(50f / diffN);
-			num3 = (int)(80f / diffN);
+			incidenza1 = (int)(20f / diffN);
+			incidenza2 = (int)(50f / diffN);
+			incidenza3 = (int)(80f / diffN);
 		}
-		Disegna_Opzioni_Costruzione(val, val2, val3, desc_livello1, desc_livello2, desc_livello3, prezzoLivello1, prezzoLivello2, prezzoLivello3, num, num2, num3);
+		Disegna_Opzioni_Costruzione(icona1, icona2, icona3, desc_livello1, desc_livello2, desc_livello3, prezzoLivello1, prezzoLivello2, prezzoLivello3, incidenza1, incidenza2, incidenza3);
 	}
 }

@@ -2,9 +2,8 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
 {
     public virtual void OnGUI()
     {
-        bool cx = true;
-        int a = 0;
-        string g = string.Empty;
+        int posizioneX = 0;
+        string testoProfilo = string.Empty;
         if (DisastroInEsecuzione)
         {
             UnityEngine.GUI.BeginGroup(
@@ -238,7 +237,7 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
             }
             UnityEngine.GUI.EndGroup();
         }
-        int r, s;
+        int altezzaRiga, posizioneY;
         if (GUI_Principale)
         {
             if (!inizioDopoTutorial)
@@ -420,53 +419,53 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                     UnityEngine.GUI.EndGroup();
                 }
             }
-            r = 40;
-            s = 75;
+            altezzaRiga = 40;
+            posizioneY = 75;
             if (pannello_indici)
             {
                 UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(5, 10, 200, 420), gui_Max);
                 if (profile_mynickname != string.Empty)
                 {
-                    g = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Mayor: <b>", profile_mynickname), "</b>\n");
-                    g = Boo.Lang.Runtime.RuntimeServices.op_Addition(g, Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("City: <b>", profile_city), "</b>\n"));
+                    testoProfilo = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Mayor: <b>", profile_mynickname), "</b>\n");
+                    testoProfilo = Boo.Lang.Runtime.RuntimeServices.op_Addition(testoProfilo, Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("City: <b>", profile_city), "</b>\n"));
                     UnityEngine.GUI.Label(
                       new UnityEngine.Rect(10, 25, ICONcsfvm.width / 2, ICONcsfvm.height / 2),
-                      g,
+                      testoProfilo,
                       gui_soloTesto);
                 }
                 UnityEngine.GUI.Box(
-                  new UnityEngine.Rect(10, s, ICON_Indexes_Timer.width, ICON_Indexes_Timer.height),
+                  new UnityEngine.Rect(10, posizioneY, ICON_Indexes_Timer.width, ICON_Indexes_Timer.height),
                   ICON_Indexes_Timer,
                   gui_soloTesto);
                 UnityEngine.GUI.Box(
-                  new UnityEngine.Rect(10 + ICON_Indexes_Timer.width + 15, s + 10, 100, ICON_Indexes_Timer.height / 2),
+                  new UnityEngine.Rect(10 + ICON_Indexes_Timer.width + 15, posizioneY + 10, 100, ICON_Indexes_Timer.height / 2),
                   Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("<b>", minutes.ToString("00")), ":"), UnityEngine.Mathf.RoundToInt(seconds).ToString("00")), "</b>"),
                   gui_soloTesto);
-                s += r;
+                posizioneY += altezzaRiga;
                 UnityEngine.GUI.Box(
-                  new UnityEngine.Rect(10, s, ICON_Indexes_Soldi.width, ICON_Indexes_Soldi.height),
+                  new UnityEngine.Rect(10, posizioneY, ICON_Indexes_Soldi.width, ICON_Indexes_Soldi.height),
                   ICON_Indexes_Soldi,
                   gui_soloTesto);
                 UnityEngine.GUI.Box(
-                  new UnityEngine.Rect(10 + ICON_Indexes_Soldi.width + 15, s + 10, 100, ICON_Indexes_Soldi.height / 2),
+                  new UnityEngine.Rect(10 + ICON_Indexes_Soldi.width + 15, posizioneY + 10, 100, ICON_Indexes_Soldi.height / 2),
                   Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, string.Format("{0:#,###0}", soldidisponibili)),
                   gui_soloTesto);
-                s += r;
+                posizioneY += altezzaRiga;
                 UnityEngine.GUI.Box(
-                  new UnityEngine.Rect(10, s, ICON_Indexes_Abitanti.width, ICON_Indexes_Abitanti.height),
+                  new UnityEngine.Rect(10, posizioneY, ICON_Indexes_Abitanti.width, ICON_Indexes_Abitanti.height),
                   ICON_Indexes_Abitanti,
                   gui_soloTesto);
                 UnityEngine.GUI.Box(
-                  new UnityEngine.Rect(10 + ICON_Indexes_Soldi.width + 15, s + 10, 100, ICON_Indexes_Soldi.height / 2),
+                  new UnityEngine.Rect(10 + ICON_Indexes_Soldi.width + 15, posizioneY + 10, 100, ICON_Indexes_Soldi.height / 2),
                   Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, string.Format("{0:#,###0}", abitanti)),
                   gui_soloTesto);
-                s += r;
+                posizioneY += altezzaRiga;
                 UnityEngine.GUI.Box(
-                  new UnityEngine.Rect(10, s, ICON_Indexes_formazione.width, ICON_Indexes_formazione.height),
+                  new UnityEngine.Rect(10, posizioneY, ICON_Indexes_formazione.width, ICON_Indexes_formazione.height),
                   ICON_Indexes_formazione,
                   gui_soloTesto);
                 pos.x = 10 + ICON_Indexes_formazione.width + 15;
-                pos.y = s;
+                pos.y = posizioneY;
                 UnityEngine.GUI.BeginGroup(
                   new UnityEngine.Rect(pos.x, pos.y, sizeProgressBar.x, sizeProgressBar.y),
                   gui_soloTesto);
@@ -494,13 +493,13 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                       gui_soloTesto);
                 UnityEngine.GUI.EndGroup();
                 UnityEngine.GUI.EndGroup();
-                s += r;
+                posizioneY += altezzaRiga;
                 UnityEngine.GUI.Box(
-                  new UnityEngine.Rect(10, s, ICON_Indexes_risorselogistiche.width, ICON_Indexes_risorselogistiche.height),
+                  new UnityEngine.Rect(10, posizioneY, ICON_Indexes_risorselogistiche.width, ICON_Indexes_risorselogistiche.height),
                   ICON_Indexes_risorselogistiche,
                   gui_soloTesto);
                 pos.x = 10 + ICON_Indexes_risorselogistiche.width + 15;
-                pos.y = s;
+                pos.y = posizioneY;
                 UnityEngine.GUI.BeginGroup(
                   new UnityEngine.Rect(pos.x, pos.y, sizeProgressBar.x, sizeProgressBar.y),
                   gui_soloTesto);
@@ -528,13 +527,13 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                       gui_soloTesto);
                 UnityEngine.GUI.EndGroup();
                 UnityEngine.GUI.EndGroup();
-                s += r;
+                posizioneY += altezzaRiga;
                 UnityEngine.GUI.Box(
-                  new UnityEngine.Rect(10, s, ICON_Indexes_salute.width, ICON_Indexes_salute.height),
+                  new UnityEngine.Rect(10, posizioneY, ICON_Indexes_salute.width, ICON_Indexes_salute.height),
                   ICON_Indexes_salute,
                   gui_soloTesto);
                 pos.x = 10 + ICON_Indexes_salute.width + 15;
-                pos.y = s;
+                pos.y = posizioneY;
                 UnityEngine.GUI.BeginGroup(
                   new UnityEngine.Rect(pos.x, pos.y, sizeProgressBar.x, sizeProgressBar.y),
                   gui_soloTesto);
@@ -562,13 +561,13 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                       gui_soloTesto);
                 UnityEngine.GUI.EndGroup();
                 UnityEngine.GUI.EndGroup();
-                s += r;
+                posizioneY += altezzaRiga;
                 UnityEngine.GUI.Box(
-                  new UnityEngine.Rect(10, s, ICON_Indexes_consenso.width, ICON_Indexes_consenso.height),
+                  new UnityEngine.Rect(10, posizioneY, ICON_Indexes_consenso.width, ICON_Indexes_consenso.height),
                   ICON_Indexes_consenso,
                   gui_soloTesto);
                 pos.x = 10 + ICON_Indexes_consenso.width + 15;
-                pos.y = s;
+                pos.y = posizioneY;
                 UnityEngine.GUI.BeginGroup(
                   new UnityEngine.Rect(pos.x, pos.y, sizeProgressBar.x, sizeProgressBar.y),
                   gui_soloTesto);
@@ -763,9 +762,9 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
             }
             if (opzioniDiCostruzione)
             {
-                a = UnityEngine.Screen.width - ICON_case.width / 2 - 10;
+                posizioneX = UnityEngine.Screen.width - ICON_case.width / 2 - 10;
                 if (UnityEngine.GUI.Button(
-                  new UnityEngine.Rect(a, 20, ICON_case.width / 2, ICON_case.height / 2),
+                  new UnityEngine.Rect(posizioneX, 20, ICON_case.width / 2, ICON_case.height / 2),
                   ICON_case))
                 {
                     if (InizioFasiTutorial && InizioFasiTutorial_step == 5 || !InizioFasiTutorial)
@@ -786,19 +785,19 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                             InizioFasiTutorial_step++;
                     }
                 }
-                if (InizioFasiTutorial_step == 5 && InizioFasiTutorial == cx)
+                if (InizioFasiTutorial_step == 5 && InizioFasiTutorial)
                 {
                     UnityEngine.GUI.Button(
                       new UnityEngine.Rect(
-                          a,
+                          posizioneX,
                           20 + ICON_case.height / 2 + 10,
                           ICON_FrecciaTutorial.width / 2,
                           ICON_FrecciaTutorial.height / 2),
                       ICON_FrecciaTutorial);
                 }
-                a = a - tabulazioneIconeCostruzione - 10;
+                posizioneX = posizioneX - tabulazioneIconeCostruzione - 10;
                 if (UnityEngine.GUI.Button(
-                  new UnityEngine.Rect(a, 20, ICON_Ospedali.width / 2, ICON_Ospedali.height / 2),
+                  new UnityEngine.Rect(posizioneX, 20, ICON_Ospedali.width / 2, ICON_Ospedali.height / 2),
                   ICON_Ospedali))
                 {
                     if (InizioFasiTutorial && InizioFasiTutorial_step == 13 || !InizioFasiTutorial)
@@ -809,19 +808,19 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                         boxOpzioni = "soccorso";
                     }
                 }
-                if (InizioFasiTutorial_step == 13 && InizioFasiTutorial == cx)
+                if (InizioFasiTutorial_step == 13 && InizioFasiTutorial)
                 {
                     UnityEngine.GUI.Button(
                       new UnityEngine.Rect(
-                          a,
+                          posizioneX,
                           20 + ICON_case.height / 2 + 10,
                           ICON_FrecciaTutorial.width / 2,
                           ICON_FrecciaTutorial.height / 2),
                       ICON_FrecciaTutorial);
                 }
-                a = a - tabulazioneIconeCostruzione - 10;
+                posizioneX = posizioneX - tabulazioneIconeCostruzione - 10;
                 if (UnityEngine.GUI.Button(
-                  new UnityEngine.Rect(a, 20, ICON_CentriFormazione.width / 2, ICON_CentriFormazione.height / 2),
+                  new UnityEngine.Rect(posizioneX, 20, ICON_CentriFormazione.width / 2, ICON_CentriFormazione.height / 2),
                   ICON_CentriFormazione))
                 {
                     if (InizioFasiTutorial && InizioFasiTutorial_step == 9 || !InizioFasiTutorial)
@@ -832,19 +831,19 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                         boxOpzioni = "formazione";
                     }
                 }
-                if (InizioFasiTutorial_step == 9 && InizioFasiTutorial == cx)
+                if (InizioFasiTutorial_step == 9 && InizioFasiTutorial)
                 {
                     UnityEngine.GUI.Button(
                       new UnityEngine.Rect(
-                          a,
+                          posizioneX,
                           20 + ICON_case.height / 2 + 10,
                           ICON_FrecciaTutorial.width / 2,
                           ICON_FrecciaTutorial.height / 2),
                       ICON_FrecciaTutorial);
                 }
-                a = a - tabulazioneIconeCostruzione - 10;
+                posizioneX = posizioneX - tabulazioneIconeCostruzione - 10;
                 if (UnityEngine.GUI.Button(
-                  new UnityEngine.Rect(a, 20, ICON_UnitaProtezCivile.width / 2, ICON_UnitaProtezCivile.height / 2),
+                  new UnityEngine.Rect(posizioneX, 20, ICON_UnitaProtezCivile.width / 2, ICON_UnitaProtezCivile.height / 2),
                   ICON_UnitaProtezCivile))
                 {
                     if (InizioFasiTutorial && InizioFasiTutorial_step == 7 || !InizioFasiTutorial)
@@ -857,19 +856,19 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                         cambiaposizione(1);
                     }
                 }
-                if (InizioFasiTutorial_step == 7 && InizioFasiTutorial == cx)
+                if (InizioFasiTutorial_step == 7 && InizioFasiTutorial)
                 {
                     UnityEngine.GUI.Button(
                       new UnityEngine.Rect(
-                          a,
+                          posizioneX,
                           20 + ICON_case.height / 2 + 10,
                           ICON_FrecciaTutorial.width / 2,
                           ICON_FrecciaTutorial.height / 2),
                       ICON_FrecciaTutorial);
                 }
-                a = a - tabulazioneIconeCostruzione - 10;
+                posizioneX = posizioneX - tabulazioneIconeCostruzione - 10;
                 if (UnityEngine.GUI.Button(
-                  new UnityEngine.Rect(a, 20, ICON_Intrattenimento.width / 2, ICON_Intrattenimento.height / 2),
+                  new UnityEngine.Rect(posizioneX, 20, ICON_Intrattenimento.width / 2, ICON_Intrattenimento.height / 2),
                   ICON_Intrattenimento))
                 {
                     if (InizioFasiTutorial && InizioFasiTutorial_step == 11 || !InizioFasiTutorial)
@@ -880,11 +879,11 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                         boxOpzioni = "intrattenimento";
                     }
                 }
-                if (InizioFasiTutorial_step == 11 && InizioFasiTutorial == cx)
+                if (InizioFasiTutorial_step == 11 && InizioFasiTutorial)
                 {
                     UnityEngine.GUI.Button(
                       new UnityEngine.Rect(
-                          a,
+                          posizioneX,
                           20 + ICON_case.height / 2 + 10,
                           ICON_FrecciaTutorial.width / 2,
                           ICON_FrecciaTutorial.height / 2),
@@ -892,11 +891,10 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                 }
                 if (developing && !InizioFasiTutorial)
                 {
-                    a = 0;
-                    a = UnityEngine.Screen.width - ICON_case.width / 2 - 10;
+                    posizioneX = UnityEngine.Screen.width - ICON_case.width / 2 - 10;
                     if (UnityEngine.GUI.Button(
                       new UnityEngine.Rect(
-                          a,
+                          posizioneX,
                           inizioIconeDisastro_y,
                           ICON_case.width / 2,
                           ICON_case.height / 2),
@@ -904,10 +902,10 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                     {
                         StartCoroutine_Auto(EseguiDisastro("tornado"));
                     }
-                    a = a - tabulazioneIconeCostruzione - 10;
+                    posizioneX = posizioneX - tabulazioneIconeCostruzione - 10;
                     if (UnityEngine.GUI.Button(
                       new UnityEngine.Rect(
-                          a,
+                          posizioneX,
                           inizioIconeDisastro_y,
                           ICON_case.width / 2,
                           ICON_case.height / 2),
@@ -915,10 +913,10 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                     {
                         StartCoroutine_Auto(EseguiDisastro("terremoto"));
                     }
-                    a = a - tabulazioneIconeCostruzione - 10;
+                    posizioneX = posizioneX - tabulazioneIconeCostruzione - 10;
                     if (UnityEngine.GUI.Button(
                       new UnityEngine.Rect(
-                          a,
+                          posizioneX,
                           inizioIconeDisastro_y,
                           ICON_case.width / 2,
                           ICON_case.height / 2),
@@ -926,10 +924,10 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                     {
                         StartCoroutine_Auto(EseguiDisastro("fuoco"));
                     }
-                    a = a - tabulazioneIconeCostruzione - 10;
+                    posizioneX = posizioneX - tabulazioneIconeCostruzione - 10;
                     if (UnityEngine.GUI.Button(
                       new UnityEngine.Rect(
-                          a,
+                          posizioneX,
                           inizioIconeDisastro_y,
                           ICON_rain.width / 2,
                           ICON_rain.height / 2),
@@ -937,11 +935,10 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                     {
                         StartCoroutine_Auto(EseguiDisastro("pioggia"));
                     }
-                    a = 0;
-                    a = UnityEngine.Screen.width - ICON_case.width / 2 - 10;
+                    posizioneX = UnityEngine.Screen.width - ICON_case.width / 2 - 10;
                     if (UnityEngine.GUI.Button(
                       new UnityEngine.Rect(
-                          a,
+                          posizioneX,
                           inizioIconeDisastro_y + 80,
                           ICON_retry.width / 2,
                           ICON_retry.height / 2),
@@ -976,28 +973,26 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                 }
             }
         }
-        int z = 512;
-        int i512 = 512;
-        int by;
+        int larghezzaStory = 512;
+        int altezzaStory = 512;
         if (story > 0)
         {
-            by = story;
-            if (by == 1)
+            if (story == 1)
             {
                 UnityEngine.GUI.BeginGroup(
                   new UnityEngine.Rect(
-                      UnityEngine.Screen.width / 2 - z / 2,
-                      UnityEngine.Screen.height / 2 - i512 / 2,
-                      z,
-                      i512),
+                      UnityEngine.Screen.width / 2 - larghezzaStory / 2,
+                      UnityEngine.Screen.height / 2 - altezzaStory / 2,
+                      larghezzaStory,
+                      altezzaStory),
                   gui_main);
                 UnityEngine.Debug.Log("Sono dentro a Story");
                 UnityEngine.GUI.Label(
-                  new UnityEngine.Rect(z / 4, i512 / 4, z / 2, i512 / 2),
+                  new UnityEngine.Rect(larghezzaStory / 4, altezzaStory / 4, larghezzaStory / 2, altezzaStory / 2),
                   "Benvenuto al gioco! devi fare in modo che ci siano abbastanza abitanti!",
                   gui_Story);
                 if (UnityEngine.GUI.Button(
-                  new UnityEngine.Rect((z - bottonew) / 2, i512 - bottoneh, bottonew, bottoneh),
+                  new UnityEngine.Rect((larghezzaStory - bottonew) / 2, altezzaStory - bottoneh, bottonew, bottoneh),
                   "Next",
                   gui_continue))
                 {
@@ -1006,22 +1001,22 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                 }
                 UnityEngine.GUI.EndGroup();
             }
-            else if (by == 2)
+            else if (story == 2)
             {
                 UnityEngine.GUI.BeginGroup(
                   new UnityEngine.Rect(
-                      UnityEngine.Screen.width / 2 - 256,
-                      UnityEngine.Screen.height / 2 - 256,
-                      512,
-                      512),
+                      UnityEngine.Screen.width / 2 - larghezzaStory / 2,
+                      UnityEngine.Screen.height / 2 - altezzaStory / 2,
+                      larghezzaStory,
+                      altezzaStory),
                   gui_main);
                 UnityEngine.Debug.Log("Sono dentro a Story2");
                 UnityEngine.GUI.Label(
-                  new UnityEngine.Rect(z / 4, i512 / 4, z / 2, i512 / 2),
+                  new UnityEngine.Rect(larghezzaStory / 4, altezzaStory / 4, larghezzaStory / 2, altezzaStory / 2),
                   "Ma non fare diminuire troppo il valore di salute!",
                   gui_Story);
                 if (UnityEngine.GUI.Button(
-                  new UnityEngine.Rect((z - bottonew) / 2, i512 - bottoneh, bottonew, bottoneh),
+                  new UnityEngine.Rect((larghezzaStory - bottonew) / 2, altezzaStory - bottoneh, bottonew, bottoneh),
                   "Next",
                   gui_continue))
                 {
@@ -1030,23 +1025,23 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                 }
                 UnityEngine.GUI.EndGroup();
             }
-            else if (by == 3)
+            else if (story == 3)
             {
                 UnityEngine.GUI.BeginGroup(
                   new UnityEngine.Rect(
-                      UnityEngine.Screen.width / 2 - 256,
-                      UnityEngine.Screen.height / 2 - 256,
-                      512,
-                      512),
+                      UnityEngine.Screen.width / 2 - larghezzaStory / 2,
+                      UnityEngine.Screen.height / 2 - altezzaStory / 2,
+                      larghezzaStory,
+                      altezzaStory),
                   gui_main);
                 UnityEngine.Debug.Log("Sono dentro a Story2");
                 UnityEngine.GUI.Label(
-                  new UnityEngine.Rect(z / 4, i512 / 4, z / 2, i512 / 2),
+                  new UnityEngine.Rect(larghezzaStory / 4, altezzaStory / 4, larghezzaStory / 2, altezzaStory / 2),
                   "Quando costruisci un edificio diminuisce il denaro!" +
                   "Ma se aumenti le case ogni 30 secondi guadagni più denaro!",
                   gui_Story);
                 if (UnityEngine.GUI.Button(
-                  new UnityEngine.Rect((z - bottonew) / 2, i512 - bottoneh, bottonew, bottoneh),
+                  new UnityEngine.Rect((larghezzaStory - bottonew) / 2, altezzaStory - bottoneh, bottonew, bottoneh),
                   "Close",
                   gui_continue))
                 {

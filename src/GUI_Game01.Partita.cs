@@ -211,7 +211,7 @@ public partial class GUI_Game01 : MonoBehaviour
 	}
 	public IEnumerator InizioPartita(){
 		//livelli difficoltà
-		float diffPlus_ = 0.7f;	// difficoltà easy
+		float diffPlus_easy = 0.7f;	// difficoltà easy
 		float diffPlus_normal = 1.0f;	// difficoltà normal
 		float diffPlus_hard = 1.2f;	// difficoltà hard
 		
@@ -219,7 +219,7 @@ public partial class GUI_Game01 : MonoBehaviour
 			InizioPartita_bool = false;
 			print("PARTO STO GIOCANDO");
 			if (difficolta_partita == "easy") {
-				impatto_disastro = diffPlus_;
+				impatto_disastro = diffPlus_easy;
 				diffN = 0.7f;
 				diffN_Abitanti = 0.8f;
 				rangDisastro1 = 45;

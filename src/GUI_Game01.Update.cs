@@ -23,7 +23,7 @@ public partial class GUI_Game01 : MonoBehaviour
 				for (i = 0; i < 100; i++)
 				{
 
-					if ((GameObject.Find("Stradainstallata_N" + i) != null) && (!((GameObject)GameObject.Find("Stradainstallata_N" + i)).GetComponent("Pickup1")))
+					if ((GameObject.Find("Stradainstallata_N" + i) != null) && (!GameObject.Find("Stradainstallata_N" + i).GetComponent("Pickup1")))
 					{
 						GameObject.Find("Stradainstallata_N" + i).transform.FindChild("CasaInstallPart1").gameObject.active = false;
 						GameObject.Find("Stradainstallata_N" + i).transform.FindChild("CasaInstallPart2").gameObject.active = false;
@@ -71,9 +71,9 @@ public partial class GUI_Game01 : MonoBehaviour
 		int larghezzaTesto = 100;
 
 
-		GUIStyle A2                 = null;
-		GUIStyle A3                 = null;
-		GUIStyle A4                 = null;
+		GUIStyle stile1             = null;
+		GUIStyle stile2             = null;
+		GUIStyle stile3             = null;
 		desc_livello1               = "<b>Small residential\ncenter</b>";
 		desc_livello2               = "<b>Residential center</b>";
 		desc_livello3 				= "<b>Big residential\ncenter</b>";
@@ -90,34 +90,34 @@ public partial class GUI_Game01 : MonoBehaviour
 		
 		if (TipidiCasaInCostruzione == "Casa01")
 		{
-			A2         = gui_bottoneScelto;
-			A3         = gui_bottoneScelto_NO;
-			A4         = gui_bottoneScelto_NO;
+			stile1     = gui_bottoneScelto;
+			stile2     = gui_bottoneScelto_NO;
+			stile3     = gui_bottoneScelto_NO;
 			infobox    = false;
 		}
 		else if (TipidiCasaInCostruzione == "Casa02")
 		{
-			A2         = gui_bottoneScelto_NO;
-			A3         = gui_bottoneScelto;
-			A4         = gui_bottoneScelto_NO;
+			stile1     = gui_bottoneScelto_NO;
+			stile2     = gui_bottoneScelto;
+			stile3     = gui_bottoneScelto_NO;
 			infobox    = false;
 		}
 		else if (TipidiCasaInCostruzione == "Casa03")
 		{
-			A2         = gui_bottoneScelto_NO;
-			A3         = gui_bottoneScelto_NO;
-			A4         = gui_bottoneScelto;
+			stile1     = gui_bottoneScelto_NO;
+			stile2     = gui_bottoneScelto_NO;
+			stile3     = gui_bottoneScelto;
 			infobox    = false;
 		}
 		else
 		{
-			A2         = gui_bottoneScelto_NO;
-			A3         = gui_bottoneScelto_NO;
-			A4         = gui_bottoneScelto_NO;
+			stile1     = gui_bottoneScelto_NO;
+			stile2     = gui_bottoneScelto_NO;
+			stile3     = gui_bottoneScelto_NO;
 		}
 
 		// PRIMO TIPO DI CASA
-		if (GUI.Button(new Rect(colonnaX, 10, ICON_BUILD_case_Livello1.width/4, ICON_BUILD_case_Livello1.height/4), ICON_BUILD_case_Livello1, A2))
+		if (GUI.Button(new Rect(colonnaX, 10, ICON_BUILD_case_Livello1.width/4, ICON_BUILD_case_Livello1.height/4), ICON_BUILD_case_Livello1, stile1))
 		{
 			TipidiCasaInCostruzione = "Casa01";
 			PossoCostruire					= true;
@@ -142,7 +142,7 @@ public partial class GUI_Game01 : MonoBehaviour
 		colonnaX += ICON_BUILD_case_Livello1.width/4 + 60 + larghezzaTesto;
 
 		// SECONDO TIPO DI CASA
-		if (GUI.Button(new Rect(colonnaX, 10, ICON_BUILD_case_Livello2.width/4, ICON_BUILD_case_Livello2.height/4), ICON_BUILD_case_Livello2, A3))
+		if (GUI.Button(new Rect(colonnaX, 10, ICON_BUILD_case_Livello2.width/4, ICON_BUILD_case_Livello2.height/4), ICON_BUILD_case_Livello2, stile2))
 		{
 			TipidiCasaInCostruzione = "Casa02";
 			PossoCostruire					= true;
@@ -168,7 +168,7 @@ public partial class GUI_Game01 : MonoBehaviour
 		colonnaX += ICON_BUILD_case_Livello2.width/4 + 60 + larghezzaTesto;
 
 		// TERZO TIPO DI CASA
-		if (GUI.Button(new Rect(colonnaX, 10, ICON_BUILD_case_Livello3.width/4, ICON_BUILD_case_Livello3.height/4), ICON_BUILD_case_Livello3, A4))
+		if (GUI.Button(new Rect(colonnaX, 10, ICON_BUILD_case_Livello3.width/4, ICON_BUILD_case_Livello3.height/4), ICON_BUILD_case_Livello3, stile3))
 		{
 			TipidiCasaInCostruzione = "Casa03";
 			PossoCostruire					= true;
@@ -194,8 +194,6 @@ public partial class GUI_Game01 : MonoBehaviour
 	public virtual void  Update()
 	{
 
-		bool jh = true;
-
 		if (Input.GetKeyDown(KeyCode.E))
 		{Debug.Log("E was pressed.");
 		}
@@ -210,7 +208,7 @@ public partial class GUI_Game01 : MonoBehaviour
 			MyFB_timer             -= Time.deltaTime;
 
 			minutes                = Mathf.Floor(MyFB_timer/60);
-			seconds                = (float)(MyFB_timer%60);
+			seconds                = MyFB_timer%60;
 
 			if (MyFB_timer <= 0)
 			{
@@ -219,7 +217,7 @@ public partial class GUI_Game01 : MonoBehaviour
 			}
 		}
 
-		if (!terremotoplay && cambiaterremoto_BOOLEAN == jh)
+		if (!terremotoplay && cambiaterremoto_BOOLEAN)
 		{
 			StartCoroutine(cambiaterremoto());
 			cambiaterremoto_BOOLEAN = false;
@@ -301,7 +299,7 @@ public partial class GUI_Game01 : MonoBehaviour
 
 
 		// SE VIDEOINTRO NON CI SONO - PARTE SOLO GIOCO - SENZA TUTORIAL E MENU E SENZA VIDEO CON IMPATTO
-		if (!GUI_Principale && animazioni_senzavideo == jh)
+		if (!GUI_Principale && animazioni_senzavideo)
 		{
 		
 		if (intro_fase1)
@@ -504,9 +502,6 @@ public partial class GUI_Game01 : MonoBehaviour
 	public virtual void AvviaVideo_1(bool myset)
 	{
 				
-		float prova     = 1f;
-
-
 		if (myset)
 		{ 
 			StartCoroutine(telecamera_durantevideo());
@@ -521,7 +516,7 @@ public partial class GUI_Game01 : MonoBehaviour
 			pannello_indici = true;
 			InizioFasiTutorial = true;
 			// TEMPO ZERO IMPATTO, DIFFICOLTA, E VARIABILI ABITANTI - inserite per test disastro e difficoltà
-			impatto_disastro = (int)prova;
+			impatto_disastro = 1f;
 			diffN = 1f;
 			diffN_Abitanti = 1f;
 		
@@ -543,7 +538,7 @@ public partial class GUI_Game01 : MonoBehaviour
 		for (i = 0; i < 100; i++)
 		{
 			
-			if ((GameObject.Find("Stradainstallata_N" + i) != null) && (!((GameObject)GameObject.Find("Stradainstallata_N" + i)).GetComponent("Pickup1")))
+			if ((GameObject.Find("Stradainstallata_N" + i) != null) && (!GameObject.Find("Stradainstallata_N" + i).GetComponent("Pickup1")))
 			{
 				GameObject.Find("Stradainstallata_N" + i).transform.FindChild("CasaInstallPart1").gameObject.active = false;
 				GameObject.Find("Stradainstallata_N" + i).transform.FindChild("CasaInstallPart2").gameObject.active = false;

@@ -14,13 +14,13 @@ public class GoTo : MonoBehaviour {
     
     public virtual void Update() {
         if (target) {
-            float a = Vector3.Distance(target.transform.position, this.transform.position);
-            if (a <= 5F) {
+            float distanza = Vector3.Distance(target.transform.position, this.transform.position);
+            if (distanza <= 5F) {
                 Debug.Log(RuntimeServices.op_Addition("Sono arrivato a ", target));
-                ((object) GameObject.Find("GUI").GetComponent("GUI_Game01") as GUI_Game01).vaieguarda_parte2();
+                (GameObject.Find("GUI").GetComponent("GUI_Game01") as GUI_Game01).vaieguarda_parte2();
             }
             else {
-                this.transform.position = Vector3.MoveTowards(this.transform.position, target.transform.position, (float) this.speed);
+                this.transform.position = Vector3.MoveTowards(this.transform.position, target.transform.position, this.speed);
             }
         }
     }
