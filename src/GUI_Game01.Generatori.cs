@@ -104,7 +104,6 @@ public partial class GUI_Game01 : MonoBehaviour {
                         }
                     }
                     else if (tipoDisastro == "terremoto") {
-                        mysuono = null;
                         mysuono = GameObject.Find("Sounds_Terremoto");
                         if (owner.terremotoplay) {
                             UnityRuntimeServices.Invoke(mysuono.GetComponent("AudioSource"), "Play", new object[0], typeof(UnityEngine.MonoBehaviour));

@@ -50,7 +50,7 @@ public partial class GUI_Game01 : MonoBehaviour
                 }
             }
         }
-        if (GUI.Button(new Rect((float)posizioneX, 10f, (float)(ICON_1.width / 4), (float)(ICON_1.height / 4)), ICON_1, stile1))
+        if (GUI.Button(new Rect(posizioneX, 10f, ICON_1.width / 4, ICON_1.height / 4), ICON_1, stile1))
         {
             if (!stocostruendo)
             {
@@ -192,11 +192,11 @@ public partial class GUI_Game01 : MonoBehaviour
                 Debug.Log("Sto già costruendo un edificio!");
             }
         }
-        GUI.Label(new Rect((float)(posizioneX + 3 + ICON_1.width / 4), 15f, (float)(larghezzaTesto + tabulazioneWidth_testo_inpiu), 10f), testo1, gui_soloTesto);
-        GUI.Label(new Rect((float)(posizioneX + 3 + ICON_1.width / 4), 65f, (float)(larghezzaTesto + tabulazioneWidth_testo_inpiu), 10f), Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("Price: ", price1), " €"), gui_soloTesto);
-        GUI.Label(new Rect((float)(posizioneX + 3 + ICON_1.width / 4), 85f, (float)(larghezzaTesto + tabulazioneWidth_testo_inpiu), 10f), Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("Effect: ", incidenza1), " %"), gui_soloTesto);
+        GUI.Label(new Rect(posizioneX + 3 + ICON_1.width / 4, 15f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), testo1, gui_soloTesto);
+        GUI.Label(new Rect(posizioneX + 3 + ICON_1.width / 4, 65f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("Price: ", price1), " €"), gui_soloTesto);
+        GUI.Label(new Rect(posizioneX + 3 + ICON_1.width / 4, 85f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("Effect: ", incidenza1), " %"), gui_soloTesto);
         posizioneX = ICON_1.width / 4 + 60 + larghezzaTesto + posizioneX;
-        if (GUI.Button(new Rect((float)posizioneX, 10f, (float)(ICON_2.width / 4), (float)(ICON_2.height / 4)), ICON_2, stile2))
+        if (GUI.Button(new Rect(posizioneX, 10f, ICON_2.width / 4, ICON_2.height / 4), ICON_2, stile2))
         {
             if (!stocostruendo)
             {
@@ -331,11 +331,11 @@ public partial class GUI_Game01 : MonoBehaviour
                 Debug.Log("Sto già costruendo un edificio!");
             }
         }
-        GUI.Label(new Rect((float)(posizioneX + 3 + ICON_2.width / 4), 15f, (float)(larghezzaTesto + tabulazioneWidth_testo_inpiu), 10f), testo2, gui_soloTesto);
-        GUI.Label(new Rect((float)(posizioneX + 3 + ICON_2.width / 4), 65f, (float)(larghezzaTesto + tabulazioneWidth_testo_inpiu), 10f), Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("Price: ", price2), " €"), gui_soloTesto);
-        GUI.Label(new Rect((float)(posizioneX + 3 + ICON_2.width / 4), 85f, (float)(larghezzaTesto + tabulazioneWidth_testo_inpiu), 10f), Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("Effect: ", incidenza2), " %"), gui_soloTesto);
+        GUI.Label(new Rect(posizioneX + 3 + ICON_2.width / 4, 15f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), testo2, gui_soloTesto);
+        GUI.Label(new Rect(posizioneX + 3 + ICON_2.width / 4, 65f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("Price: ", price2), " €"), gui_soloTesto);
+        GUI.Label(new Rect(posizioneX + 3 + ICON_2.width / 4, 85f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("Effect: ", incidenza2), " %"), gui_soloTesto);
         posizioneX = ICON_2.width / 4 + 60 + larghezzaTesto + posizioneX;
-        if (GUI.Button(new Rect((float)posizioneX, 10f, (float)(ICON_3.width / 4), (float)(ICON_3.height / 4)), ICON_3, stile3))
+        if (GUI.Button(new Rect(posizioneX, 10f, ICON_3.width / 4, ICON_3.height / 4), ICON_3, stile3))
         {
             if (!stocostruendo)
             {
@@ -472,14 +472,13 @@ public partial class GUI_Game01 : MonoBehaviour
                 Debug.Log("Sto già costruendo!");
             }
         }
-        GUI.Label(new Rect((float)(posizioneX + 3 + ICON_3.width / 4), 15f, (float)(larghezzaTesto + tabulazioneWidth_testo_inpiu), 10f), testo3, gui_soloTesto);
-        GUI.Label(new Rect((float)(posizioneX + 3 + ICON_3.width / 4), 65f, (float)(larghezzaTesto + tabulazioneWidth_testo_inpiu), 10f), Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("Price: ", price3), " €"), gui_soloTesto);
-        GUI.Label(new Rect((float)(posizioneX + 3 + ICON_3.width / 4), 85f, (float)(larghezzaTesto + tabulazioneWidth_testo_inpiu), 10f), Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("Effect: ", incidenza3), " %"), gui_soloTesto);
+        GUI.Label(new Rect(posizioneX + 3 + ICON_3.width / 4, 15f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), testo3, gui_soloTesto);
+        GUI.Label(new Rect(posizioneX + 3 + ICON_3.width / 4, 65f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("Price: ", price3), " €"), gui_soloTesto);
+        GUI.Label(new Rect(posizioneX + 3 + ICON_3.width / 4, 85f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("Effect: ", incidenza3), " %"), gui_soloTesto);
         
         if (avviacostruzione)
         {
-            GameObject infoTesto = null;
-            infoTesto = GameObject.Find("Info_Testo3D_STD");
+            GameObject infoTesto = GameObject.Find("Info_Testo3D_STD");
             infoTesto = (GameObject)Instantiate(infoTesto, Edificio1_DaCostruire.transform.position, Edificio1_DaCostruire.transform.rotation);
             int altezzaTesto = 40;
             Vector3 posizioneTesto = infoTesto.transform.position;
@@ -501,11 +500,11 @@ public partial class GUI_Game01 : MonoBehaviour
         Vector3 posizione = Edificio1_DaCostruire.transform.position;
         posizione.y = nuovaY;
         Edificio1_DaCostruire.transform.position = posizione;
-        soldidisponibili = (int)((float)soldidisponibili - costoEdificio);
-        level_training = (int)((float)level_training + gapTraining);
-        level_logistic = (int)((float)level_logistic + gapLogistic);
-        level_health = (int)((float)level_health + gapSalutePopolazione);
-        level_consensus = (int)((float)level_consensus + gapConsenso);
+        soldidisponibili = (int)(soldidisponibili - costoEdificio);
+        level_training = (int)(level_training + gapTraining);
+        level_logistic = (int)(level_logistic + gapLogistic);
+        level_health = (int)(level_health + gapSalutePopolazione);
+        level_consensus = (int)(level_consensus + gapConsenso);
         Debug.Log("eseguo l'audio COSTRUISCI EDIFICIO");
         GameObject.Find("Info_Testo3D_STD").audio.Play();
         print(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("costoedifico: ", costoEdificio), " - gaptrainig: "), gapTraining), " - gaplogistic: "), gapLogistic), " - gapSalutePopolazione: "), gapSalutePopolazione), " - gapConsenso: "), gapConsenso));

@@ -164,7 +164,6 @@ public class MainMenu : MonoBehaviour {
 	public virtual void DisegnaMenu()
 	{
 		Rect dimwindow;
-		dimwindow = default(Rect);
 		
 		dimwindow = new Rect(	scaledResolutionWidth / 2 - this.mywindw / 2 , 
 									nativeVerticalResolution / 2 - this.mywindh / 2, 
@@ -176,14 +175,12 @@ public class MainMenu : MonoBehaviour {
 	public virtual void FinestraMenu(int windowID)
 	{
 		string messaggioErr;
-		messaggioErr = default(string);
 		int distanzaY;
 		distanzaY = 60;
 		int distanzaY2;
 		distanzaY2 = 40;
 		
 		int altreopzioni_y;
-		altreopzioni_y = default(int);
 		
 		// modifcio valori (vedi sotto)
 		bottonw = 256;
@@ -519,7 +516,7 @@ public class MainMenu : MonoBehaviour {
 	
 	public virtual void DisegnaHelp()
 	{
-		Rect dimwindow = default(Rect);
+		Rect dimwindow;
 		
 		dimwindow = new Rect(	scaledResolutionWidth / 2 - 400 ,
 									nativeVerticalResolution / 2 - 300, 
@@ -599,7 +596,7 @@ public class MainMenu : MonoBehaviour {
 			if ( parts[1].Split("."[0]).Length >= 2 )
 			{
 				domainParts = parts[1].Split("."[0]);
-				if (domainParts[domainParts.Length-(1)].Length == 0)
+				if (domainParts[domainParts.Length-1].Length == 0)
 				{
 					return false;
 				}

@@ -14,7 +14,6 @@ public class MysoldierScriptB : MonoBehaviour {
 		
 		
 		float retractValue;
-		retractValue = default(float);
 		retractValue = Input.GetAxis ("Vertical") * this.speed;
 		if (Input.GetKey ("left shift")) {
 			retractValue *= 1.5F;

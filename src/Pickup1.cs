@@ -52,12 +52,8 @@ public class Pickup1 : MonoBehaviour {
 				
 				GameObject newPrefab;
 				
-				newPrefab = null;
-				
 				Vector3 posizione;
-				posizione = default(Vector3);
 				Quaternion rotazione;
-				rotazione = default(Quaternion);
 				
 				// di quanti metri mi sposto nel costruire ?
 				int spostamento_X;
