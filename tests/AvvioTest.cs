@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Avvio, menu, nuova partita, menu durante il gioco (issue 2, 4, 5)
+// Avvio, menu, nuova partita, menu durante il gioco
 public class AvvioTest {
 	
 	[Fact]

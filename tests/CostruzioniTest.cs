@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Case, edifici, strade, volo della telecamera, tasse (issue 7) e i conti alla rovescia (issue 3)
+// Case, edifici, strade, volo della telecamera, tasse e i conti alla rovescia
 public class CostruzioniTest {
 	
 	[Fact]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Disastri, il calendario degli eventi, le notizie, cittadini e traffico (issue 8)
+// Disastri, il calendario degli eventi, le notizie, cittadini e traffico
 public class DisastriTest {
 	
 	[Fact]

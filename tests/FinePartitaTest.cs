@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Avvisi, game over, livello superato e Restart Level (issue 9)
+// Avvisi, game over, livello superato e Restart Level
 public class FinePartitaTest {
 	
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Il tutorial, la sua fine e Skip Tutorial (issue 6), e il conto alla rovescia che lo manda avanti (issue 3)
+// Il tutorial, la sua fine e Skip Tutorial, e il conto alla rovescia che lo manda avanti
 public class TutorialTest {
 	
 	// il giocatore aspetta le tasse finche' non ha i soldi
