@@ -173,7 +173,7 @@ public partial class GUI_Game01 : MonoBehaviour
 		}
 		else
 		{
-			print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Non posso eseguire il disastro. Valore di Possoseguireidisasrtro: ", PossoEseguireDisastro), " - valore di boxopzioni: "), boxOpzioni));
+			print("Non posso eseguire il disastro. Valore di Possoseguireidisasrtro: " + PossoEseguireDisastro + " - valore di boxopzioni: " + boxOpzioni);
 		}
 	}
 
@@ -224,7 +224,7 @@ public partial class GUI_Game01 : MonoBehaviour
 				}
 				else
 				{
-					print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Ci sono -", CaseInCostruzione), "- case in costruzione ancora!"));
+					print("Ci sono -" + CaseInCostruzione + "- case in costruzione ancora!");
 				}
 			}
 		}

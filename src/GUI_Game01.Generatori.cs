@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
 public partial class GUI_Game01 : MonoBehaviour {
@@ -78,7 +77,7 @@ public partial class GUI_Game01 : MonoBehaviour {
                     break;
                 default:
                     if (!owner.PossoEseguireDisastro || owner.boxOpzioni != string.Empty) {
-                        UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Non posso eseguire il disastro. Valore di Possoseguireidisasrtro: ", owner.PossoEseguireDisastro), " - valore di boxopzioni: "), owner.boxOpzioni));
+                        UnityEngine.MonoBehaviour.print("Non posso eseguire il disastro. Valore di Possoseguireidisasrtro: " + owner.PossoEseguireDisastro + " - valore di boxopzioni: " + owner.boxOpzioni);
                         YieldDefault(1);
                         return false;
                     }
@@ -430,7 +429,7 @@ public partial class GUI_Game01 : MonoBehaviour {
                         this.owner.rangDisastro1 = 25;
                         this.owner.rangDisastro2 = 50;
                     }
-                    UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition("Valore di stogiocando:", this.owner.stogiocando));
+                    UnityEngine.MonoBehaviour.print("Valore di stogiocando:" + this.owner.stogiocando);
                     break;
                 }
                 if (this.owner.stogiocando) {

@@ -426,8 +426,8 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                 UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(5, 10, 200, 420), gui_Max);
                 if (profile_mynickname != string.Empty)
                 {
-                    testoProfilo = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Mayor: <b>", profile_mynickname), "</b>\n");
-                    testoProfilo = Boo.Lang.Runtime.RuntimeServices.op_Addition(testoProfilo, Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("City: <b>", profile_city), "</b>\n"));
+                    testoProfilo = "Mayor: <b>" + profile_mynickname + "</b>\n";
+                    testoProfilo = testoProfilo + "City: <b>" + profile_city + "</b>\n";
                     UnityEngine.GUI.Label(
                       new UnityEngine.Rect(10, 25, ICONcsfvm.width / 2, ICONcsfvm.height / 2),
                       testoProfilo,
@@ -439,7 +439,7 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                   gui_soloTesto);
                 UnityEngine.GUI.Box(
                   new UnityEngine.Rect(10 + ICON_Indexes_Timer.width + 15, posizioneY + 10, 100, ICON_Indexes_Timer.height / 2),
-                  Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("<b>", minutes.ToString("00")), ":"), UnityEngine.Mathf.RoundToInt(seconds).ToString("00")), "</b>"),
+                  "<b>" + minutes.ToString("00") + ":" + UnityEngine.Mathf.RoundToInt(seconds).ToString("00") + "</b>",
                   gui_soloTesto);
                 posizioneY += altezzaRiga;
                 UnityEngine.GUI.Box(
@@ -448,7 +448,7 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                   gui_soloTesto);
                 UnityEngine.GUI.Box(
                   new UnityEngine.Rect(10 + ICON_Indexes_Soldi.width + 15, posizioneY + 10, 100, ICON_Indexes_Soldi.height / 2),
-                  Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, string.Format("{0:#,###0}", soldidisponibili)),
+                  string.Format("{0:#,###0}", soldidisponibili),
                   gui_soloTesto);
                 posizioneY += altezzaRiga;
                 UnityEngine.GUI.Box(
@@ -457,7 +457,7 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                   gui_soloTesto);
                 UnityEngine.GUI.Box(
                   new UnityEngine.Rect(10 + ICON_Indexes_Soldi.width + 15, posizioneY + 10, 100, ICON_Indexes_Soldi.height / 2),
-                  Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, string.Format("{0:#,###0}", abitanti)),
+                  string.Format("{0:#,###0}", abitanti),
                   gui_soloTesto);
                 posizioneY += altezzaRiga;
                 UnityEngine.GUI.Box(
@@ -775,10 +775,10 @@ public partial class GUI_Game01 : UnityEngine.MonoBehaviour
                         i = 0;
                         for (; i < 100; i++)
                         {
-                            if (UnityEngine.GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("Stradainstallata_N", i)) && !UnityEngine.GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("Stradainstallata_N", i)).GetComponent("Pickup1"))
+                            if (UnityEngine.GameObject.Find("Stradainstallata_N" + i) && !UnityEngine.GameObject.Find("Stradainstallata_N" + i).GetComponent("Pickup1"))
                             {
-                                UnityEngine.GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("Stradainstallata_N", i)).transform.FindChild("CasaInstallPart1").active = true;
-                                UnityEngine.GameObject.Find(Boo.Lang.Runtime.RuntimeServices.op_Addition("Stradainstallata_N", i)).transform.FindChild("CasaInstallPart2").active = true;
+                                UnityEngine.GameObject.Find("Stradainstallata_N" + i).transform.FindChild("CasaInstallPart1").active = true;
+                                UnityEngine.GameObject.Find("Stradainstallata_N" + i).transform.FindChild("CasaInstallPart2").active = true;
                             }
                         }
                         if (InizioFasiTutorial_step == 5)

@@ -1,13 +1,12 @@
 using UnityEngine;
-using Runtime = Boo.Lang.Runtime;
 
 public partial class GUI_Game01 : MonoBehaviour
 {
     public virtual void Disegna_Opzioni_Costruzione(Texture2D ICON_1, Texture2D ICON_2, Texture2D ICON_3, string testo1, string testo2, string testo3, float price1, float price2, float price3, float incidenza1, float incidenza2, float incidenza3)
     {
-        testo1 = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("<b>", testo1), "</b>");
-        testo2 = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("<b>", testo2), "</b>");
-        testo3 = Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("<b>", testo3), "</b>");
+        testo1 = "<b>" + testo1 + "</b>";
+        testo2 = "<b>" + testo2 + "</b>";
+        testo3 = "<b>" + testo3 + "</b>";
         guiStyleFore.alignment = TextAnchor.UpperLeft;
         int posizioneX = 180;
         int larghezzaTesto = 100;
@@ -59,7 +58,7 @@ public partial class GUI_Game01 : MonoBehaviour
                     stocostruendo = true;
                     Tipidi_Edificio_InCostruzione = "livello01";
                     PossoCostruire = true;
-                    print(Runtime.RuntimeServices.op_Addition("Devo costruire un edificio di tipo 1 per il settore: ", boxOpzioni));
+                    print("Devo costruire un edificio di tipo 1 per il settore: " + boxOpzioni);
                     if (boxOpzioni == "soccorso")
                     {
                         if (BST1_index < BUILD_Soccorso_Tipo1.Length)
@@ -81,7 +80,7 @@ public partial class GUI_Game01 : MonoBehaviour
                         else
                         {
                             stocostruendo = false;
-                            Debug.Log(Runtime.RuntimeServices.op_Addition("Li ho fatti tutti e BST1_index è ", BST1_index));
+                            Debug.Log("Li ho fatti tutti e BST1_index è " + BST1_index);
                         }
                     }
                     else if (boxOpzioni == "formazione")
@@ -150,12 +149,12 @@ public partial class GUI_Game01 : MonoBehaviour
                         {
                             if (boxOpzioni == "intrattenimento")
                             {
-                                Debug.Log(Runtime.RuntimeServices.op_Addition("Inizio costruzione e BIT1_index è ", BIT1_index));
+                                Debug.Log("Inizio costruzione e BIT1_index è " + BIT1_index);
                                 if (BIT1_index < BUILD_Intrattieni_Tipo1.Length)
                                 {
-                                    Debug.Log(Runtime.RuntimeServices.op_Addition("Metto active e BIT1_index è ", BIT1_index));
+                                    Debug.Log("Metto active e BIT1_index è " + BIT1_index);
                                     BUILD_Intrattieni_Tipo1[BIT1_index].active = true;
-                                    Debug.Log(Runtime.RuntimeServices.op_Addition("Metto edificio da costruire è ", BIT1_index));
+                                    Debug.Log("Metto edificio da costruire è " + BIT1_index);
                                     if (!(BUILD_Intrattieni_Tipo1[BIT1_index].transform.position.y <= 0f))
                                     {
                                         float nuovaY = BUILD_Intrattieni_Tipo1[BIT1_index].transform.position.y + -300f;
@@ -165,16 +164,16 @@ public partial class GUI_Game01 : MonoBehaviour
                                     }
                                     Edificio1_DaCostruire = (GameObject)Instantiate(BUILD_Intrattieni_Tipo1[BIT1_index], BUILD_Intrattieni_Tipo1[BIT1_index].transform.position, BUILD_Intrattieni_Tipo1[BIT1_index].transform.rotation);
                                     avviacostruzione = true;
-                                    Debug.Log(Runtime.RuntimeServices.op_Addition("Metto edificio a - 300 da costruire è ", BIT1_index));
+                                    Debug.Log("Metto edificio a - 300 da costruire è " + BIT1_index);
                                     gapConsenso = incidenza1;
-                                    Debug.Log(Runtime.RuntimeServices.op_Addition("Vado e guardo da costruire è ", BIT1_index));
+                                    Debug.Log("Vado e guardo da costruire è " + BIT1_index);
                                     vaieguarda(PosizioneEntertainment1[BIT1_index], TargetEntertainment1[BIT1_index]);
                                     BIT1_index++;
                                 }
                                 else
                                 {
                                     stocostruendo = false;
-                                    Debug.Log(Runtime.RuntimeServices.op_Addition("Li ho fatti tutti e BIT1_index è ", BIT1_index));
+                                    Debug.Log("Li ho fatti tutti e BIT1_index è " + BIT1_index);
                                 }
                             }
                         }
@@ -193,8 +192,8 @@ public partial class GUI_Game01 : MonoBehaviour
             }
         }
         GUI.Label(new Rect(posizioneX + 3 + ICON_1.width / 4, 15f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), testo1, gui_soloTesto);
-        GUI.Label(new Rect(posizioneX + 3 + ICON_1.width / 4, 65f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("Price: ", price1), " €"), gui_soloTesto);
-        GUI.Label(new Rect(posizioneX + 3 + ICON_1.width / 4, 85f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("Effect: ", incidenza1), " %"), gui_soloTesto);
+        GUI.Label(new Rect(posizioneX + 3 + ICON_1.width / 4, 65f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), "Price: " + price1 + " €", gui_soloTesto);
+        GUI.Label(new Rect(posizioneX + 3 + ICON_1.width / 4, 85f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), "Effect: " + incidenza1 + " %", gui_soloTesto);
         posizioneX = ICON_1.width / 4 + 60 + larghezzaTesto + posizioneX;
         if (GUI.Button(new Rect(posizioneX, 10f, ICON_2.width / 4, ICON_2.height / 4), ICON_2, stile2))
         {
@@ -205,7 +204,7 @@ public partial class GUI_Game01 : MonoBehaviour
                     stocostruendo = true;
                     Tipidi_Edificio_InCostruzione = "livello02";
                     PossoCostruire = true;
-                    print(Runtime.RuntimeServices.op_Addition("Devo costruire un edificio di tipo 2 per il settore: ", boxOpzioni));
+                    print("Devo costruire un edificio di tipo 2 per il settore: " + boxOpzioni);
                     if (boxOpzioni == "soccorso")
                     {
                         if (BST2_index < 1)
@@ -332,8 +331,8 @@ public partial class GUI_Game01 : MonoBehaviour
             }
         }
         GUI.Label(new Rect(posizioneX + 3 + ICON_2.width / 4, 15f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), testo2, gui_soloTesto);
-        GUI.Label(new Rect(posizioneX + 3 + ICON_2.width / 4, 65f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("Price: ", price2), " €"), gui_soloTesto);
-        GUI.Label(new Rect(posizioneX + 3 + ICON_2.width / 4, 85f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("Effect: ", incidenza2), " %"), gui_soloTesto);
+        GUI.Label(new Rect(posizioneX + 3 + ICON_2.width / 4, 65f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), "Price: " + price2 + " €", gui_soloTesto);
+        GUI.Label(new Rect(posizioneX + 3 + ICON_2.width / 4, 85f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), "Effect: " + incidenza2 + " %", gui_soloTesto);
         posizioneX = ICON_2.width / 4 + 60 + larghezzaTesto + posizioneX;
         if (GUI.Button(new Rect(posizioneX, 10f, ICON_3.width / 4, ICON_3.height / 4), ICON_3, stile3))
         {
@@ -344,7 +343,7 @@ public partial class GUI_Game01 : MonoBehaviour
                     stocostruendo = true;
                     Tipidi_Edificio_InCostruzione = "livello03";
                     PossoCostruire = true;
-                    print(Runtime.RuntimeServices.op_Addition("Devo costruire un edificio di tipo 3 per il settore: ", boxOpzioni));
+                    print("Devo costruire un edificio di tipo 3 per il settore: " + boxOpzioni);
                     if (boxOpzioni == "soccorso")
                     {
                         if (BST3_index < 1)
@@ -394,7 +393,7 @@ public partial class GUI_Game01 : MonoBehaviour
                     else if (boxOpzioni == "protezionecivile")
                     {
                         Debug.Log("0");
-                        Debug.Log(Runtime.RuntimeServices.op_Addition("BPT3_index ", BPT3_index));
+                        Debug.Log("BPT3_index " + BPT3_index);
                         if (BPT3_index < BUILD_ProteCivile_Tipo3.Length)
                         {
                             BUILD_ProteCivile_Tipo3[BPT3_index].active = true;
@@ -473,8 +472,8 @@ public partial class GUI_Game01 : MonoBehaviour
             }
         }
         GUI.Label(new Rect(posizioneX + 3 + ICON_3.width / 4, 15f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), testo3, gui_soloTesto);
-        GUI.Label(new Rect(posizioneX + 3 + ICON_3.width / 4, 65f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("Price: ", price3), " €"), gui_soloTesto);
-        GUI.Label(new Rect(posizioneX + 3 + ICON_3.width / 4, 85f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("Effect: ", incidenza3), " %"), gui_soloTesto);
+        GUI.Label(new Rect(posizioneX + 3 + ICON_3.width / 4, 65f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), "Price: " + price3 + " €", gui_soloTesto);
+        GUI.Label(new Rect(posizioneX + 3 + ICON_3.width / 4, 85f, larghezzaTesto + tabulazioneWidth_testo_inpiu, 10f), "Effect: " + incidenza3 + " %", gui_soloTesto);
         
         if (avviacostruzione)
         {
@@ -486,9 +485,9 @@ public partial class GUI_Game01 : MonoBehaviour
             infoTesto.transform.position = posizioneTesto;
             infoTesto.transform.LookAt(maincameragame.transform);
             (infoTesto.GetComponent("CountDown") as CountDown).startCountDown = true;
-            Edificio1_DaCostruire.name = Runtime.RuntimeServices.op_Addition("edificio_", Edificio1_DaCostruire.GetInstanceID());
+            Edificio1_DaCostruire.name = "edificio_" + Edificio1_DaCostruire.GetInstanceID();
             (infoTesto.GetComponent("CountDown") as CountDown).CasaDaCostruire = Edificio1_DaCostruire.name;
-            infoTesto.name = Runtime.RuntimeServices.op_Addition("PreCostruzioneEdifici00", TotEdificiCostruiti);
+            infoTesto.name = "PreCostruzioneEdifici00" + TotEdificiCostruiti;
             TotEdificiCostruiti++;
             avviacostruzione = false;
         }
@@ -507,7 +506,7 @@ public partial class GUI_Game01 : MonoBehaviour
         level_consensus = (int)(level_consensus + gapConsenso);
         Debug.Log("eseguo l'audio COSTRUISCI EDIFICIO");
         GameObject.Find("Info_Testo3D_STD").audio.Play();
-        print(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition(Runtime.RuntimeServices.op_Addition("costoedifico: ", costoEdificio), " - gaptrainig: "), gapTraining), " - gaplogistic: "), gapLogistic), " - gapSalutePopolazione: "), gapSalutePopolazione), " - gapConsenso: "), gapConsenso));
+        print("costoedifico: " + costoEdificio + " - gaptrainig: " + gapTraining + " - gaplogistic: " + gapLogistic + " - gapSalutePopolazione: " + gapSalutePopolazione + " - gapConsenso: " + gapConsenso);
         if (InizioFasiTutorial)
         {
             EdificiTutorial.Push(Edificio1_DaCostruire.name);

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Boo.Lang.Runtime;
 [Serializable]
 public class GoTo : MonoBehaviour {
     public GameObject target;
@@ -16,7 +15,7 @@ public class GoTo : MonoBehaviour {
         if (target) {
             float distanza = Vector3.Distance(target.transform.position, this.transform.position);
             if (distanza <= 5F) {
-                Debug.Log(RuntimeServices.op_Addition("Sono arrivato a ", target));
+                Debug.Log("Sono arrivato a " + target);
                 (GameObject.Find("GUI").GetComponent("GUI_Game01") as GUI_Game01).vaieguarda_parte2();
             }
             else {

@@ -9,8 +9,6 @@ namespace Boo.Lang.Runtime
 {
     public static class RuntimeServices
     {
-        public static string op_Addition(string lhs, object rhs) => lhs + rhs;
-
         public static bool EqualityOperator(object lhs, object rhs) => Equals(lhs, rhs);
 
         // Sets a field or a property by name, as UnityScript's dynamic assignment does.
